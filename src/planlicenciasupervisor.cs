@@ -1,10 +1,7 @@
 using System;
 using GeneXus.Data;
 using GeneXus.Procedure;
-using GeneXus.Procedure.Json;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Web.Security;
 using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Application;
@@ -13,11 +10,7 @@ using System.Security;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using GeneXus.Encryption ;
-using GeneXus.XML;
-using GeneXus.Search;
 using GeneXus.Programs;
-using Artech.Genexus.Ccpl.Authentication;
-using Artech.Genexus.Ccpl.GXHandler;
 
 namespace GeneXus.Programs {
 	public partial class planlicenciasupervisor : GXDataArea , System.Web.SessionState.IRequiresSessionState

@@ -4,19 +4,14 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
 using GeneXus.WebControls;
-using GeneXus.XML;
 using GeneXus.Encryption;
 using System.Web.Services;
-using GeneXus.WebControls.GridRenderers;
 namespace GeneXus.Programs
 {
 	public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionState.IRequiresSessionState

@@ -12,17 +12,10 @@ using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Procedure;
-using GeneXus.XML;
 using GeneXus.Application;
-using GeneXus.Configuration;
-using GeneXus.Base;
 using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Security;
-using GeneXus.Services;
 using GeneXus.WebControls;
 using GeneXus.Encryption;
-using GeneXus.Mail;
 namespace GeneXus.Programs {
    public partial class planlicenciasupervisor : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {

@@ -7,13 +7,10 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http.Server;
-using GeneXus.Http.Client;
 using System.Web;
 using System.Web.Security;
 using System.Web.SessionState;
 using System.Web.UI.HtmlControls;
-using GeneXus.XML;
-using GeneXus.Search;
 namespace GeneXus.Programs
 {
    public partial class planlicenciasupervisor : GXDataArea, IRequiresSessionState

@@ -1,10 +1,8 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Utils;
-using GeneXus.Cryptography;
 using GeneXus.Http;
 using GeneXus.Http.Server;
-using GeneXus.Http.Client;
 using GeneXus.Encryption;
 using GeneXus.Utils;
 using GeneXus.Data;
@@ -12,10 +10,7 @@ using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.WebControls;
-using GeneXus.Artech.Security;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.WebServices;
 using System.Xml.Serialization;
 namespace GeneXus.Programs {
    public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionState.IRequiresSessionState

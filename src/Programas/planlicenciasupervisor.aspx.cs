@@ -12,8 +12,6 @@ using GeneXus.Data.NTier;
 using GeneXus.WebControls;
 using GeneXus.Metadata;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
 using System.Linq;
 using GeneXus.Programs;
 using GeneXus.Http;

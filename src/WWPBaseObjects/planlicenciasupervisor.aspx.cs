@@ -5,15 +5,10 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.DataAccess;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.XML;
 using GeneXus.Encryption;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using System.Xml.Serialization;
 using GeneXus.WebControls;
 namespace GeneXus.Programs {

@@ -1,15 +1,9 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Artech.Util;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Html;
-using GeneXus.Images;
 using GeneXus.Procedure;
-using GeneXus.Search;
-using GeneXus.XML;
-using GeneXus.Excel;
 namespace GeneXus.Programs {
    public class pcalclicencia : GXProcedure
    {

@@ -8,12 +8,9 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
 using GeneXus.Encryption;
 using GeneXus.WebControls;
 using GeneXus.Metadata;
-using GeneXus.Compatibility;
 namespace GeneXus.Programs {
    public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {

@@ -6,7 +6,6 @@ using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Resources;
 using GeneXus.WebControls;
 using GeneXus.Application;
 using GeneXus.Encryption;

@@ -4,7 +4,6 @@ using System;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web;
 using System.Web.UI;
 using GeneXus.WebControls;
 using System.Web.UI.HtmlControls;

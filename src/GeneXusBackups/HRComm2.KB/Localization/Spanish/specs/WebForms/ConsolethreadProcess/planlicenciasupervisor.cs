@@ -5,13 +5,10 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.Http.Server;
-using GeneXus.Http.Client;
 using GeneXus.Application;
 using GeneXus.WebControls;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Security;
-using GeneXus.XML;
 namespace GeneXus.Programs {
    public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
