@@ -7,7 +7,7 @@ namespace GeneXus.Utils
 {
    public class DateTimeUtil
    {
-      public static readonly DateTime nullDate = DateTime.MinValue;
+      static readonly DateTime nullDate = DateTime.MinValue;
 
       public static DateTime ResetTime(DateTime dt)
       {
