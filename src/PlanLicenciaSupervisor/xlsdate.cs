@@ -94,7 +94,7 @@ namespace GeneXus.Programs {
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV14formato)) )
          {
             AV15xlsFormato.FromXml(AV14formato, null, "", "");
-            new xlsformatear(context ).execute( ref  AV8ExcelDocument, ref  AV15xlsFormato, ref  AV13row, ref  AV9col) ;
+            new xlsformatear(context ).execute( ref  AV8ExcelDocument,  AV15xlsFormato,  AV13row,  AV9col) ;
          }
          cleanup();
       }

@@ -1,11 +1,9 @@
 using System;
 using System.Threading;
 using GeneXus.Application;
-using GeneXus.Config;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web.Security;
 namespace GeneXus.Programs {
 	public class planlicenciatoxlsx : GXProcedure
 	{

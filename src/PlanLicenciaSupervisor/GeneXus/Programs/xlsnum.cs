@@ -1,32 +1,19 @@
 using GeneXus;
 using GeneXus.Application;
-using GeneXus.Storage;
 using System;
 using System.Diagnostics.CodeAnalysis;
-using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using GeneXus.Http.Server;
-using GeneXus.Management;
 using GeneXus.Metadata;
-using GeneXus.Notifications;
 using GeneXus.Office;
-using GeneXus.Printer;
 using GeneXus.Procedure;
-using GeneXus.Resources;
-using GeneXus.Search;
-using GeneXus.Security;
-using GeneXus.Services;
-using GeneXus.Storage.FileSystem;
 using GeneXus.Utils;
 using GeneXus.WebControls;
-using GeneXus.WebServices;
-using GeneXus.Web.Security;
 namespace GeneXus.Programs {
    public class xlsnum : GXProcedure
    {
