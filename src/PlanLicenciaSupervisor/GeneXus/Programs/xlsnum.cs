@@ -2,7 +2,6 @@ using GeneXus;
 using GeneXus.Application;
 using System;
 using System.Diagnostics.CodeAnalysis;
-using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
