@@ -17,7 +17,8 @@ INSERT INTO Config (CfId, CfFchCierr, CfRedLicen) VALUES (1, '2026-03-31 00:00:0
 
 INSERT INTO TipoLice (TLicId, TLicDes, TLicPermSu, TLicPermFu, TLicTipo, TLicTLId, TLicHMId, TLicCantMa, TLicCantDi, TLicReqAce, TLicAbrevi) VALUES
    ('LA', 'Licencia anual', 'M', 'M', 'LA', 'L', 1, 0, 1, 'S', 'L.A.'),
-   ('EST', 'Licencia por estudio', '', 'M', 'ES', '', 2, 10, 0, 'N', 'Est.');
+   ('EST', 'Licencia por estudio', 'M', '', 'ES', '', 2, 10, 0, 'N', 'Est.'),
+   ('MED', 'Licencia medica', '', '', 'ME', '', 3, 0, 0, 'N', 'Med.');
 
 -- Scale 1: 20 days, one more every 4 years from the 5th year (rows for 0..50 years).
 INSERT INTO DiasLic1 (DiLId, DiLAnios, DiLDias)
@@ -66,7 +67,7 @@ INSERT INTO FunAtrVa (FunId, FunAId, FunAL, FunAValor, FunAValN, FunAValF) VALUE
 INSERT INTO Supervi1 (SupFunId, SupFunAId, SupA) VALUES (100, 5, 'VENTAS');
 
 -- Plan 2026: per employee of VENTAS an annual leave requested (SO), one confirmed (CO), a study leave
--- (LI = liquidated for even ids, no state and no dates for odd ids); 107 one request.
+-- (LI = liquidated for even ids, N = no state and no dates for odd ids); 107 one request.
 INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado, PLiFecInic, PLiFecFin, PLiFecRein, PLiDias, PLiCantDia, PLiAnioGoz, PLiAceptad, PLiObsFun, PLiObsSupe, PLiFecModi)
    WITH RECURSIVE f(id) AS (SELECT 101 UNION ALL SELECT id + 1 FROM f WHERE id < 106)
    SELECT (id - 100) * 10 + 1, 'LA', id, 0, 'SO', '2026-01-05 00:00:00', '2026-01-16 00:00:00', '2026-01-19 00:00:00', 10, 0, 2026, 'N', 'Verano', '', '2025-11-20 09:30:00' FROM f
@@ -74,7 +75,7 @@ INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado, PLiFecInic, PL
    SELECT (id - 100) * 10 + 2, 'LA', id, 0, 'CO', '2026-03-02 00:00:00', '2026-03-13 00:00:00', '2026-03-16 00:00:00', 10, 0, 2026, 'S', '', 'Aprobada', '2025-11-21 10:00:00' FROM f
    UNION ALL
    SELECT (id - 100) * 10 + 3, 'EST', id, 0,
-          CASE WHEN id % 2 = 0 THEN 'LI' ELSE '' END,
+          CASE WHEN id % 2 = 0 THEN 'LI' ELSE 'N' END,
           CASE WHEN id % 2 = 0 THEN '2026-02-09 00:00:00' END,
           CASE WHEN id % 2 = 0 THEN '2026-02-13 00:00:00' END,
           CASE WHEN id % 2 = 0 THEN '2026-02-16 00:00:00' END,

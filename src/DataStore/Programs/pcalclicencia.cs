@@ -1,15 +1,10 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Artech.Util;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
-using GeneXus.Html;
-using GeneXus.Images;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
-using GeneXus.Search;
-using GeneXus.XML;
-using GeneXus.Excel;
 namespace GeneXus.Programs {
    public class pcalclicencia : GXProcedure
    {
@@ -930,5 +925,117 @@ namespace GeneXus.Programs {
       private decimal aP20_DiasTraCor ;
       private short aP21_IncLiqEnCurso ;
    }
+
+   public class pcalclicencia__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         ,new ForEachCursor(def[2])
+         ,new ForEachCursor(def[3])
+         ,new ForEachCursor(def[4])
+       };
+    }
+
+    private static CursorDef[] def;
+    private void cursorDefinitions( )
+    {
+       if ( def == null )
+       {
+          Object[] prmP00692 ;
+          prmP00692 = new Object[] {
+          new ParDef("@AV15FunId",GXType.Int32,9,0) ,
+          new ParDef("@AV8fecIniAnt",GXType.Date,8,0) ,
+          new ParDef("@AV34fecFinCor",GXType.Date,8,0)
+          } ;
+          Object[] prmP00693 ;
+          prmP00693 = new Object[] {
+          } ;
+          Object[] prmP00694 ;
+          prmP00694 = new Object[] {
+          new ParDef("@WConId",GXType.Int16,4,0)
+          } ;
+          Object[] prmP00695 ;
+          prmP00695 = new Object[] {
+          new ParDef("@AV39HCorLiq",GXType.Int32,9,0)
+          } ;
+          Object[] prmP00696 ;
+          prmP00696 = new Object[] {
+          new ParDef("@AV45WTLId",GXType.Char,3,0)
+          } ;
+          def= new CursorDef[] {
+              new CursorDef("P00692", "SELECT T3.[HConId], T3.[HConTipo], T3.[HConDTD], T3.[HConDTM], T3.[HConDLLD], T3.[HConDLLM], T3.[HConDLGD], T3.[HConDLGM], T2.[TLId], T4.[TLAdelanto], T2.[HPLFch], T1.[FunId], T1.[HCorLiq], T1.[HMovCant], T3.[HConFracc], T1.[HCorLin] FROM ((([HisMov] T1 WITH (NOLOCK) INNER JOIN [HisPlan] T2 WITH (NOLOCK) ON T2.[FunId] = T1.[FunId] AND T2.[HCorLiq] = T1.[HCorLiq]) INNER JOIN [HisConc] T3 WITH (NOLOCK) ON T3.[HConId] = T1.[HConId]) LEFT JOIN [TipoLiq] T4 WITH (NOLOCK) ON T4.[TLId] = T2.[TLId]) WHERE (T1.[FunId] = @AV15FunId) AND (T2.[HPLFch] >= @AV8fecIniAnt) AND (T2.[HPLFch] <= @AV34fecFinCor) ORDER BY T1.[FunId], T1.[HCorLiq], T1.[HCorLin] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00692,100, GxCacheFrequency.OFF ,false,false )
+             ,new CursorDef("P00693", "SELECT [WConId], [WConTipo], [WTLId], [WCant], [WId] FROM [LiqCurso] WITH (NOLOCK) ORDER BY [WId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00693,100, GxCacheFrequency.OFF ,false,false )
+             ,new CursorDef("P00694", "SELECT [ConId], [ConDTD], [ConDTM], [ConFracc] FROM [Concepto] WITH (NOLOCK) WHERE [ConId] = @WConId ORDER BY [ConId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00694,1, GxCacheFrequency.OFF ,false,true )
+             ,new CursorDef("P00695", "SELECT T1.[HLTLId] AS HLTLId, T1.[HLCorLiq], T2.[TLNoAcCant] AS HLTLNoAcCa FROM ([HisLiq] T1 WITH (NOLOCK) INNER JOIN [TipoLiq] T2 WITH (NOLOCK) ON T2.[TLId] = T1.[HLTLId]) WHERE T1.[HLCorLiq] = @AV39HCorLiq ORDER BY T1.[HLCorLiq] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00695,1, GxCacheFrequency.OFF ,false,true )
+             ,new CursorDef("P00696", "SELECT [TLId], [TLNoAcCant] FROM [TipoLiq] WITH (NOLOCK) WHERE [TLId] = @AV45WTLId ORDER BY [TLId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00696,1, GxCacheFrequency.OFF ,false,true )
+          };
+       }
+    }
+
+    public void getResults( int cursor ,
+                            IFieldGetter rslt ,
+                            Object[] buf )
+    {
+       switch ( cursor )
+       {
+             case 0 :
+                ((short[]) buf[0])[0] = rslt.getShort(1);
+                ((short[]) buf[1])[0] = rslt.getShort(2);
+                ((short[]) buf[2])[0] = rslt.getShort(3);
+                ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                ((short[]) buf[4])[0] = rslt.getShort(4);
+                ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                ((short[]) buf[6])[0] = rslt.getShort(5);
+                ((bool[]) buf[7])[0] = rslt.wasNull(5);
+                ((short[]) buf[8])[0] = rslt.getShort(6);
+                ((bool[]) buf[9])[0] = rslt.wasNull(6);
+                ((short[]) buf[10])[0] = rslt.getShort(7);
+                ((bool[]) buf[11])[0] = rslt.wasNull(7);
+                ((short[]) buf[12])[0] = rslt.getShort(8);
+                ((bool[]) buf[13])[0] = rslt.wasNull(8);
+                ((string[]) buf[14])[0] = rslt.getString(9, 3);
+                ((string[]) buf[15])[0] = rslt.getString(10, 1);
+                ((bool[]) buf[16])[0] = rslt.wasNull(10);
+                ((DateTime[]) buf[17])[0] = rslt.getGXDate(11);
+                ((int[]) buf[18])[0] = rslt.getInt(12);
+                ((int[]) buf[19])[0] = rslt.getInt(13);
+                ((decimal[]) buf[20])[0] = rslt.getDecimal(14);
+                ((decimal[]) buf[21])[0] = rslt.getDecimal(15);
+                ((bool[]) buf[22])[0] = rslt.wasNull(15);
+                ((short[]) buf[23])[0] = rslt.getShort(16);
+                return;
+             case 1 :
+                ((short[]) buf[0])[0] = rslt.getShort(1);
+                ((short[]) buf[1])[0] = rslt.getShort(2);
+                ((string[]) buf[2])[0] = rslt.getString(3, 3);
+                ((decimal[]) buf[3])[0] = rslt.getDecimal(4);
+                ((short[]) buf[4])[0] = rslt.getShort(5);
+                return;
+             case 2 :
+                ((short[]) buf[0])[0] = rslt.getShort(1);
+                ((short[]) buf[1])[0] = rslt.getShort(2);
+                ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                ((short[]) buf[3])[0] = rslt.getShort(3);
+                ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                ((decimal[]) buf[5])[0] = rslt.getDecimal(4);
+                ((bool[]) buf[6])[0] = rslt.wasNull(4);
+                return;
+             case 3 :
+                ((string[]) buf[0])[0] = rslt.getString(1, 3);
+                ((int[]) buf[1])[0] = rslt.getInt(2);
+                ((short[]) buf[2])[0] = rslt.getShort(3);
+                return;
+             case 4 :
+                ((string[]) buf[0])[0] = rslt.getString(1, 3);
+                ((short[]) buf[1])[0] = rslt.getShort(2);
+                return;
+       }
+    }
+
+ }
 
 }
