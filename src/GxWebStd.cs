@@ -152,14 +152,7 @@ namespace GeneXus.Programs {
                                         string sClass ,
                                         string sForCtrl )
       {
-         if ( String.IsNullOrEmpty(sForCtrl) )
-         {
-            context.WriteHtmlText( "<span id=\""+Attr( sInternalName)+"\"") ;
-         }
-         else
-         {
-            context.WriteHtmlText( "<label id=\""+Attr( sInternalName)+"\" for=\""+Attr( sForCtrl)+"\"") ;
-         }
+         context.WriteHtmlText( (String.IsNullOrEmpty(sForCtrl) ? "<span" : "<label for=\""+Attr( sForCtrl)+"\"")+(String.IsNullOrEmpty(sInternalName) ? "" : " id=\""+Attr( sInternalName)+"\"")) ;
          ClassAttribute( context, sClass);
          context.WriteHtmlText( (nVisible==0 ? " style=\"display:none;\"" : "")+">"+Html( sCaption)) ;
          context.WriteHtmlText( (String.IsNullOrEmpty(sForCtrl) ? "</span>" : "</label>")) ;

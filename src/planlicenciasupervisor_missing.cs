@@ -121,14 +121,14 @@ namespace GeneXus.Programs {
                EvtRowId = cgiGet( "_EventRowId");
                if ( StringUtil.Len( sEvt) > 0 )
                {
-                  sEvtType = StringUtil.Left( sEvt, 1);
-                  sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                  sEvtType = StringUtil.Substring( sEvt, 1, 1);
+                  sEvt = StringUtil.Substring( sEvt, 2, StringUtil.Len( sEvt)-1);
                   if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
                   {
-                     sEvtType = StringUtil.Right( sEvt, 1);
+                     sEvtType = StringUtil.Substring( sEvt, StringUtil.Len( sEvt), 1);
                      if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
                      {
-                        sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                        sEvt = StringUtil.Substring( sEvt, 1, (StringUtil.Len( sEvt)-1));
                         if ( StringUtil.StrCmp(sEvt, "RFR") == 0 )
                         {
                            context.wbHandled = 1;
@@ -232,9 +232,9 @@ namespace GeneXus.Programs {
                      }
                      else
                      {
-                        sEvtType = StringUtil.Right( sEvt, 4);
-                        sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-4));
-                        if ( ( StringUtil.StrCmp(StringUtil.Left( sEvt, 5), "START") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 7), "REFRESH") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 21), "GRIDPLANLICENCIA.LOAD") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 5), "'VER'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 9), "'AGREGAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 11), "'MODIFICAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 10), "'ELIMINAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 12), "'CONFIRMADA'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Left( sEvt, 22), "'FORMULARIOACEPTACION'") == 0 ) )
+                        sEvtType = StringUtil.Substring( sEvt, StringUtil.Len( sEvt)-3, 4);
+                        sEvt = StringUtil.Substring( sEvt, 1, (StringUtil.Len( sEvt)-4));
+                        if ( ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 5), "START") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 7), "REFRESH") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 21), "GRIDPLANLICENCIA.LOAD") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 5), "'VER'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 9), "'AGREGAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 11), "'MODIFICAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 10), "'ELIMINAR'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 12), "'CONFIRMADA'") == 0 ) || ( StringUtil.StrCmp(StringUtil.Substring( sEvt, 1, 22), "'FORMULARIOACEPTACION'") == 0 ) )
                         {
                            nGXsfl_98_idx = (int)(NumberUtil.Val( sEvtType, "."));
                            sGXsfl_98_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_98_idx), 4, 0), 4, "0");
@@ -250,10 +250,10 @@ namespace GeneXus.Programs {
                               AV51modificar = cgiGet( edtavModificar_Internalname);
                               AV34eliminar = cgiGet( edtavEliminar_Internalname);
                            }
-                           sEvtType = StringUtil.Right( sEvt, 1);
+                           sEvtType = StringUtil.Substring( sEvt, StringUtil.Len( sEvt), 1);
                            if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
                            {
-                              sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                              sEvt = StringUtil.Substring( sEvt, 1, (StringUtil.Len( sEvt)-1));
                               if ( StringUtil.StrCmp(sEvt, "START") == 0 )
                               {
                                  context.wbHandled = 1;

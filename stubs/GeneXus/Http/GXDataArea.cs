@@ -136,7 +136,7 @@ namespace GeneXus.Http
       public string cgiGet(string sVar)
       {
          HttpContext h = context.HttpContext;
-         return h == null ? "" : (h.Request.Form[sVar] ?? "");
+         return h == null ? "" : (h.Request.Unvalidated.Form[sVar] ?? "");
       }
 
       public string GetPar(string parameterName)
