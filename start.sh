@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 ROOT=$(pwd)
-mkdir -p run web/bin web/App_Data
+mkdir -p run web/bin web/App_Data web/PublicTempStorage
 dotnet build src/PlanCapacitacion.csproj -nologo -v q
 cp src/bin/Debug/net48/*.dll web/bin/
 DB=web/App_Data/plancapacitacion.db

@@ -107,6 +107,8 @@ namespace GeneXus.WebControls
                {
                   string name = Convert.ToString(props[0]);
                   string text = Convert.ToString(props[2]).Length > 0 ? Convert.ToString(props[2]) : Convert.ToString(props[1]);
+                  if (text.Trim(' ', '/', ':').Length == 0)
+                     text = "";
                   string title = Convert.ToString(props[7]);
                   string t = title.Length > 0 ? " title=\"" + Attr(title) + "\"" : "";
                   if (Int(props[17]) != 0)
