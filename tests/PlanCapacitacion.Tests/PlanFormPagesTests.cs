@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Web;
+using GeneXus.Http;
+using Xunit;
+
+namespace PlanCapacitacion.Tests
+{
+	// The leave form (tplanlicencia), the acceptance form (formaceptacion) and the plan import (planlicenciaimportacion),
+	// each driven through the handler factory like the browser does: a GET with the panel's parameters, then a post-back.
+	public class PlanFormPagesTests
+	{
+		const string Types = "INSERT INTO TipoLice (TLicId, TLicDes, TLicPermSu, TLicPermFu, TLicTipo) VALUES ('LA', 'Licencia anual', 'M', 'M', 'LA'), ('EST', 'Estudio', '', 'M', 'ES')";
+		const string People = "INSERT INTO Funciona (FunId, FunApeNom) VALUES (101, 'GOMEZ, LUIS'), (102, 'RODRIGUEZ, MARIA')";
+		const string Leave = "INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado, PLiFecInic, PLiFecFin, PLiFecRein, PLiDias, PLiCantDia, PLiAnioGoz, PLiAceptad, PLiObsFun, PLiObsSupe) VALUES (11, 'LA', 101, 0, 'SO', '2026-05-04 00:00:00', '2026-05-15 00:00:00', '2026-05-18 00:00:00', 10, 0, 2026, 'N', 'Otoño', '')";
+
+		static string Form(params string[] pairs)
+		{
+			var sb = new StringBuilder();
+			for (int i = 0; i < pairs.Length; i += 2)
+				sb.Append(sb.Length > 0 ? "&" : "").Append(pairs[i]).Append('=').Append(HttpUtility.UrlEncode(pairs[i + 1]));
+			return sb.ToString();
+		}
+
+		static string Edit(string tlicid, string ini, string fin, string rein, string dias, string estado = "SO") =>
+			Form("_EventName", "ENTER.", "vTLICID", tlicid, "vPLIFECINIC", ini, "vPLIFECFIN", fin, "vPLIFECREIN", rein, "vPLIDIAS", dias,
+				"vPLIESTADO", estado, "vPLIACEPTAD", "S", "vPLIOBSFUN", "", "vPLIOBSSUPE", "Ok");
+
+		[Fact]
+		public void Ins_creates_the_row_with_the_next_correlative_and_returns_to_the_panel()
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				string get = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S").Body;
+				Assert.Contains("GOMEZ, LUIS", get);
+				Assert.Contains("value=\"20\"", get);
+				Assert.DoesNotContain("Estudio", get); // the supervisor may not manage that type
+				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("LA", "06/07/2026", "17/07/2026", "20/07/2026", "10"));
+				Assert.Contains("gxPopUpReturn", r.Body);
+				var row = db.Rows("SELECT PLiCorrel, TLicId, FunId, PLiFecInic, PLiDias, PLiCantDia, PLiAnioGoz, PLiEstado FROM PlanLice WHERE PLiCorrel <> 11").Single();
+				Assert.Equal(new object[] { 12L, "LA", 101L, "2026-07-06 00:00:00", 10L, 20L, 2026L, "SO" }, row);
+			}
+		}
+
+		[Fact]
+		public void Upd_shows_the_row_and_saves_it_back()
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				Assert.Contains("value=\"04/05/2026\"", PageRequest.Run("tplanlicencia.aspx", "101,0,11,,0,2026,UPD,20260331,S").Body);
+				PageRequest.Run("tplanlicencia.aspx", "101,0,11,,0,2026,UPD,20260331,S", Edit("EST", "11/05/2026", "15/05/2026", "18/05/2026", "5", "CO") + "&vPLIFECINICANT=20260504");
+				var row = db.Rows("SELECT TLicId, PLiEstado, PLiFecInic, PLiFecFin, PLiDias, PLiAceptad, PLiObsSupe FROM PlanLice WHERE PLiCorrel = 11").Single();
+				Assert.Equal(new object[] { "EST", "CO", "2026-05-11 00:00:00", "2026-05-15 00:00:00", 5L, "S", "Ok" }, row);
+			}
+		}
+
+		[Theory]
+		[InlineData("06/07/2025", "17/07/2025", "20/07/2025", "deben ser del año 2026")]
+		[InlineData("17/07/2026", "06/07/2026", "20/07/2026", "no puede ser anterior a la fecha de inicio")]
+		[InlineData("06/07/2026", "17/07/2026", "17/07/2026", "reintegro debe ser posterior")]
+		[InlineData("02/03/2026", "06/03/2026", "09/03/2026", "período ya liquidado")]
+		[InlineData("31/02/2026", "06/03/2026", "09/03/2026", "no es una fecha válida")]
+		public void Dates_outside_the_rules_are_refused(string ini, string fin, string rein, string message)
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("LA", ini, fin, rein, "10"));
+				Assert.Contains(message, r.Text);
+				Assert.DoesNotContain("gxPopUpReturn(v)", r.Body.Replace("function gxPopUpReturn(v)", ""));
+				Assert.Single(db.Rows("SELECT 1 FROM PlanLice"));
+			}
+		}
+
+		[Fact]
+		public void A_type_the_supervisor_may_not_manage_is_refused()
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("EST", "06/07/2026", "17/07/2026", "20/07/2026", "10"));
+				Assert.Contains("No tiene permiso para este tipo de licencia", r.Text);
+				Assert.Single(db.Rows("SELECT 1 FROM PlanLice"));
+			}
+		}
+	}
+
+	// One request to a page through the stand-in's handler factory, outside a web server.
+	public class PageRequest : HttpWorkerRequest
+	{
+		readonly string page, query, method, contentType, cookie;
+		readonly byte[] body;
+		readonly MemoryStream output = new MemoryStream();
+		int status = 200;
+		readonly Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+		PageRequest(string page, string query, byte[] body, string contentType, string cookie)
+		{
+			this.page = page;
+			this.query = query ?? "";
+			this.body = body ?? new byte[0];
+			this.contentType = contentType;
+			this.cookie = cookie;
+			method = body == null ? "GET" : "POST";
+		}
+
+		public string Body => Encoding.UTF8.GetString(output.ToArray());
+		public string Text => HttpUtility.HtmlDecode(Body);
+		public byte[] Bytes => output.ToArray();
+		public int Status => status;
+		public string Header(string name) => headers.TryGetValue(name, out string v) ? v : "";
+
+		public static PageRequest Run(string page, string query, string form = null, string cookie = null)
+		{
+			return Run(page, query, form == null ? null : Encoding.UTF8.GetBytes(form), "application/x-www-form-urlencoded", cookie);
+		}
+
+		// A multipart post of one file (field name, file name, content) and plain fields.
+		public static PageRequest Upload(string page, string query, string field, string fileName, byte[] content, params string[] pairs)
+		{
+			string boundary = "----pages7" + Guid.NewGuid().ToString("N");
+			var ms = new MemoryStream();
+			void Write(string s) { byte[] b = Encoding.UTF8.GetBytes(s); ms.Write(b, 0, b.Length); }
+			for (int i = 0; i < pairs.Length; i += 2)
+				Write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + pairs[i] + "\"\r\n\r\n" + pairs[i + 1] + "\r\n");
+			Write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+			ms.Write(content, 0, content.Length);
+			Write("\r\n--" + boundary + "--\r\n");
+			return Run(page, query, ms.ToArray(), "multipart/form-data; boundary=" + boundary, null);
+		}
+
+		static PageRequest Run(string page, string query, byte[] body, string contentType, string cookie)
+		{
+			var wr = new PageRequest(page, query, body, contentType, cookie);
+			Assert.NotNull(typeof(GeneXus.Programs.tplanlicencia).Assembly); // loaded, so the factory finds the pages
+			var context = new HttpContext(wr);
+			IHttpHandler handler = new GXHttpHandlerFactory().GetHandler(context, wr.method, "/" + page, page);
+			handler.ProcessRequest(context);
+			context.Response.Flush();
+			return wr;
+		}
+
+		public override string GetUriPath() => "/" + page;
+		public override string GetQueryString() => query;
+		public override string GetRawUrl() => "/" + page + (query.Length > 0 ? "?" + query : "");
+		public override string GetHttpVerbName() => method;
+		public override string GetHttpVersion() => "HTTP/1.0";
+		public override string GetRemoteAddress() => "127.0.0.1";
+		public override int GetRemotePort() => 0;
+		public override string GetLocalAddress() => "127.0.0.1";
+		public override int GetLocalPort() => 80;
+		public override string GetServerName() => "localhost";
+		public override string GetFilePath() => "/" + page;
+		public override string GetFilePathTranslated() => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, page);
+		public override string GetAppPath() => "/";
+		public override string GetAppPathTranslated() => AppDomain.CurrentDomain.BaseDirectory;
+		public override byte[] GetPreloadedEntityBody() => body;
+		public override bool IsEntireEntityBodyIsPreloaded() => true;
+		public override int ReadEntityBody(byte[] buffer, int size) => 0;
+
+		public override string GetKnownRequestHeader(int index)
+		{
+			switch (index)
+			{
+				case HeaderContentType: return method == "POST" ? contentType : null;
+				case HeaderContentLength: return method == "POST" ? body.Length.ToString() : null;
+				case HeaderHost: return "localhost";
+				case HeaderCookie: return cookie;
+				default: return null;
+			}
+		}
+
+		public override void SendStatus(int statusCode, string statusDescription) => status = statusCode;
+		public override void SendKnownResponseHeader(int index, string value) => headers[GetKnownResponseHeaderName(index)] = value;
+		public override void SendUnknownResponseHeader(string name, string value) => headers[name] = value;
+		public override void SendResponseFromMemory(byte[] data, int length) => output.Write(data, 0, length);
+		public override void SendResponseFromFile(string filename, long offset, long length)
+		{
+			using (var f = File.OpenRead(filename))
+			{
+				f.Seek(offset, SeekOrigin.Begin);
+				byte[] b = new byte[length < 0 ? f.Length - offset : length];
+				int n = f.Read(b, 0, b.Length);
+				output.Write(b, 0, n);
+			}
+		}
+		public override void SendResponseFromFile(IntPtr handle, long offset, long length) => throw new NotSupportedException();
+		public override void FlushResponse(bool finalFlush) { }
+		public override void EndOfRequest() { }
+	}
+}
