@@ -84,6 +84,32 @@ namespace PlanCapacitacion.Tests
 				Assert.Single(db.Rows("SELECT 1 FROM PlanLice"));
 			}
 		}
+
+		[Fact]
+		public void Formaceptacion_fills_the_model_and_sends_it_back_as_an_attachment()
+		{
+			using (new TestDatabase(Types, People, Leave))
+			{
+				byte[] model = Encoding.UTF8.GetBytes("Yo, [FunApeNom] ([FunId]), acepto la [TLicDes] del [PLiFecInicio] al [PLiFecFin], [PLiDias] días, reintegro [PLiFecReintegro].");
+				var r = PageRequest.Upload("formaceptacion.aspx", "11,101,doc;*.txt;*.rtf,Seleccione formulario modelo", "vMODELO", "modelo.txt", model, "_EventName", "ENTER.");
+				Assert.Equal(302, r.Status);
+				string location = r.Header("Location");
+				Assert.Contains("apdownload.aspx?", location);
+				var file = PageRequest.Run("apdownload.aspx", location.Substring(location.IndexOf('?') + 1), null, r.Header("Set-Cookie").Split(';')[0]);
+				Assert.Contains("FormularioAceptacion.txt", file.Header("Content-Disposition"));
+				Assert.Equal("Yo, GOMEZ, LUIS (101), acepto la Licencia anual del 04/05/2026 al 15/05/2026, 10 días, reintegro 18/05/2026.", Encoding.UTF8.GetString(file.Bytes));
+			}
+		}
+
+		[Fact]
+		public void Formaceptacion_refuses_a_model_of_another_kind()
+		{
+			using (new TestDatabase(Types, People, Leave))
+			{
+				var r = PageRequest.Upload("formaceptacion.aspx", "11,101,doc;*.txt;*.rtf,Modelo", "vMODELO", "modelo.pdf", new byte[] { 37, 80, 68, 70 }, "_EventName", "ENTER.");
+				Assert.Contains("El formulario modelo debe ser de tipo doc, txt, rtf", r.Text);
+			}
+		}
 	}
 
 	// One request to a page through the stand-in's handler factory, outside a web server.
