@@ -110,6 +110,52 @@ namespace PlanCapacitacion.Tests
 				Assert.Contains("El formulario modelo debe ser de tipo doc, txt, rtf", r.Text);
 			}
 		}
+
+		static byte[] Sheet(params object[][] rows)
+		{
+			using (var package = new OfficeOpenXml.ExcelPackage())
+			{
+				var sheet = package.Workbook.Worksheets.Add("Sheet1");
+				string[] header = { "Nº funcionario", "Apellidos y nombres", "Calendario", "Tipo", "Total", "Días", "Fecha inicio", "Fecha fin", "Fecha reintegro", "Estado", "Aceptada", "Observación funcionario", "Observación supervisor" };
+				for (int c = 0; c < header.Length; c++)
+					sheet.Cells[1, c + 1].Value = header[c];
+				for (int r = 0; r < rows.Length; r++)
+					for (int c = 0; c < rows[r].Length; c++)
+					{
+						sheet.Cells[r + 2, c + 1].Value = rows[r][c] is string d && d.Length == 10 && d[4] == '-' ? (object)DateTime.Parse(d) : rows[r][c];
+						if (sheet.Cells[r + 2, c + 1].Value is DateTime)
+							sheet.Cells[r + 2, c + 1].Style.Numberformat.Format = "dd/MM/yy";
+					}
+				return package.GetAsByteArray();
+			}
+		}
+
+		[Fact]
+		public void Import_creates_and_updates_the_year_rows_and_reports_the_skipped_ones()
+		{
+			using (var db = new TestDatabase(Types, People, Leave, "INSERT INTO FuncAlta (FunId, FunAL) VALUES (101, 0), (102, 0)"))
+			{
+				byte[] xlsx = Sheet(
+					new object[] { 101, "GOMEZ, LUIS", "Montevideo", "Licencia anual", 20, 10, "2026-05-04", "2026-05-15", "2026-05-18", "Confirmada", "Aceptada", "", "" },
+					new object[] { 101, "", "", "", 0, 5, "2026-08-03", "2026-08-07", "2026-08-10", "Solicitud", "", "Invierno", "" },
+					new object[] { 999, "NADIE", "", "Licencia anual", 20, 5, "2026-06-01", "2026-06-05", "2026-06-08", "Solicitud" },
+					new object[] { 102, "RODRIGUEZ, MARIA", "", "Licencia rara", 0, 5, "2026-06-01", "2026-06-05", "2026-06-08", "Solicitud" },
+					new object[] { 102, "", "", "Licencia anual", 20, 5, "2025-06-02", "2025-06-06", "2025-06-09", "Solicitud" },
+					new object[] { 102, "", "", "Licencia anual", 20, 5, "2026-03-02", "2026-03-06", "2026-03-09", "Solicitud" },
+					new object[] { 102, "", "", "Estudio", 10, 3, "2026-09-07", "2026-09-09", "2026-09-10", "Aceptada", "Examen", "" });
+				var r = PageRequest.Upload("planlicenciaimportacion.aspx", "2026,20260331", "vARCHIVO", "PlanLicencia.xlsx", xlsx, "_EventName", "ENTER.");
+				Assert.Contains("Licencias creadas: 2, actualizadas: 1, filas omitidas: 4", r.Text);
+				Assert.Contains("Fila 4: el funcionario 999 no existe", r.Text);
+				Assert.Contains("Fila 5: el tipo de licencia 'Licencia rara' no existe", r.Text);
+				Assert.Contains("Fila 6: las fechas no son del año 2026", r.Text);
+				Assert.Contains("Fila 7: la fecha de inicio es anterior al cierre 31/03/2026", r.Text);
+				var rows = db.Rows("SELECT PLiCorrel, FunId, TLicId, PLiFecInic, PLiDias, PLiEstado, PLiAceptad, PLiObsFun, PLiAnioGoz FROM PlanLice ORDER BY PLiCorrel");
+				Assert.Equal(new object[] { 11L, 101L, "LA", "2026-05-04 00:00:00", 10L, "CO", "S", "", 2026L }, rows[0]);
+				Assert.Equal(new object[] { 12L, 101L, "LA", "2026-08-03 00:00:00", 5L, "SO", "N", "Invierno", 2026L }, rows[1]);
+				Assert.Equal(new object[] { 13L, 102L, "EST", "2026-09-07 00:00:00", 3L, "N", "S", "Examen", 2026L }, rows[2]);
+				Assert.Equal(3, rows.Count);
+			}
+		}
 	}
 
 	// One request to a page through the stand-in's handler factory, outside a web server.
