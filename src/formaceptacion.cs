@@ -202,6 +202,11 @@ namespace GeneXus.Programs {
          return sb.ToString() ;
       }
 
+      public override string GetPgmdesc( )
+      {
+         return AV11titulo ;
+      }
+
       public override void RenderHtmlHeaders( )
       {
          context.WriteHtmlTextNl( "<!DOCTYPE html>") ;
@@ -219,30 +224,22 @@ namespace GeneXus.Programs {
          context.CloseHtmlHeader( ) ;
          context.WriteHtmlTextNl( "<body class=\"Form\">") ;
          context.WriteHtmlTextNl( "<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" enctype=\"multipart/form-data\" action=\""+formatLink("formaceptacion.aspx")+HttpUtility.HtmlAttributeEncode( context.HttpContext.Request.Url.Query)+"\">") ;
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventName", "");
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventGridId", "");
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventRowId", "");
+         GxWebStd.gx_hidden_field( context, "_EventName", "");
+         GxWebStd.gx_hidden_field( context, "_EventGridId", "");
+         GxWebStd.gx_hidden_field( context, "_EventRowId", "");
       }
 
       public override void RenderHtmlContent( )
       {
-         context.WriteHtmlText( "<h1 class=\"Title\">") ;
-         context.SendWebValue( AV11titulo) ;
-         context.WriteHtmlTextNl( "</h1>") ;
          if ( AV12Existe )
          {
             context.WriteHtmlText( "<p>") ;
             context.SendWebValue( StringUtil.RTrim( A84FunApeNom)+" - "+StringUtil.RTrim( A1309TLicDes)+" "+Fecha( A1302PLiFecInic)+" - "+Fecha( A1303PLiFecFin)+" ("+StringUtil.Trim( StringUtil.Str( (decimal)(A1301PLiDias), 6, 0))+" días)") ;
             context.WriteHtmlTextNl( "</p>") ;
          }
-         for ( int i = 1 ; i <= GX_msglist.getItemCount() ; i++ )
-         {
-            context.WriteHtmlText( "<div class=\"ErrorViewer\">") ;
-            context.SendWebValue( GX_msglist.getItemText(i)) ;
-            context.WriteHtmlTextNl( "</div>") ;
-         }
+         GxWebStd.gx_msg_list( context, "", GX_msglist.DisplayMode, "", "ErrorViewer", "", "false");
          context.WriteHtmlTextNl( "<input type=\"file\" name=\"vMODELO\" id=\"vMODELO\" accept=\""+HttpUtility.HtmlAttributeEncode( "."+AV15Tipos.Replace(";", ",."))+"\"/>") ;
-         context.WriteHtmlTextNl( "<input type=\"button\" name=\"BTNENTER\" class=\"Button\" value=\"Generar\" onclick=\"return gxEvt('ENTER.');\"/>") ;
+         GxWebStd.gx_button_ctrl( context, "BTNENTER", "Generar", 1, "Button", "ENTER.");
       }
 
       public override void RenderHtmlCloseForm( )

@@ -206,6 +206,11 @@ namespace GeneXus.Programs {
          GX_msglist.addItem("Fila "+StringUtil.Trim( StringUtil.Str( (decimal)(AV15Fila), 6, 0))+": "+motivo);
       }
 
+      public override string GetPgmdesc( )
+      {
+         return "Generar planificación "+StringUtil.Str( (decimal)(AV8anio), 4, 0) ;
+      }
+
       public override void RenderHtmlHeaders( )
       {
          context.WriteHtmlTextNl( "<!DOCTYPE html>") ;
@@ -223,28 +228,20 @@ namespace GeneXus.Programs {
          context.CloseHtmlHeader( ) ;
          context.WriteHtmlTextNl( "<body class=\"Form\">") ;
          context.WriteHtmlTextNl( "<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" enctype=\"multipart/form-data\" action=\""+formatLink("planlicenciaimportacion.aspx")+HttpUtility.HtmlAttributeEncode( context.HttpContext.Request.Url.Query)+"\">") ;
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventName", "");
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventGridId", "");
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventRowId", "");
+         GxWebStd.gx_hidden_field( context, "_EventName", "");
+         GxWebStd.gx_hidden_field( context, "_EventGridId", "");
+         GxWebStd.gx_hidden_field( context, "_EventRowId", "");
       }
 
       public override void RenderHtmlContent( )
       {
-         context.WriteHtmlText( "<h1 class=\"Title\">") ;
-         context.SendWebValue( "Generar planificación "+StringUtil.Str( (decimal)(AV8anio), 4, 0)) ;
-         context.WriteHtmlTextNl( "</h1>") ;
          context.WriteHtmlText( "<p>") ;
          context.SendWebValue( "Planilla con el formato de \"Exportar a Excel\"; no se toman licencias que empiezan hasta el cierre "+context.localUtil.Format( AV9FechaCierre, "99/99/9999")+".") ;
          context.WriteHtmlTextNl( "</p>") ;
-         for ( int i = 1 ; i <= GX_msglist.getItemCount() ; i++ )
-         {
-            context.WriteHtmlText( "<div class=\"ErrorViewer\">") ;
-            context.SendWebValue( GX_msglist.getItemText(i)) ;
-            context.WriteHtmlTextNl( "</div>") ;
-         }
+         GxWebStd.gx_msg_list( context, "", GX_msglist.DisplayMode, "", "ErrorViewer", "", "false");
          context.WriteHtmlTextNl( "<input type=\"file\" name=\"vARCHIVO\" id=\"vARCHIVO\" accept=\".xlsx\"/>") ;
-         context.WriteHtmlText( "<input type=\"button\" name=\"BTNENTER\" class=\"Button\" value=\"Importar\" onclick=\"return gxEvt('ENTER.');\"/> ") ;
-         context.WriteHtmlTextNl( "<input type=\"button\" name=\"BTNCANCEL\" class=\"Button\" value=\"Cerrar\" onclick=\"return gxEvt('ECANCEL.');\"/>") ;
+         GxWebStd.gx_button_ctrl( context, "BTNENTER", "Importar", 1, "Button", "ENTER.");
+         GxWebStd.gx_button_ctrl( context, "BTNCANCEL", "Cerrar", 1, "Button", "ECANCEL.");
       }
 
       public override void RenderHtmlCloseForm( )

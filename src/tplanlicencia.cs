@@ -240,6 +240,11 @@ namespace GeneXus.Programs {
          }
       }
 
+      public override string GetPgmdesc( )
+      {
+         return (StringUtil.StrCmp(Gx_mode, "INS")==0 ? "Agregar licencia" : "Licencia") ;
+      }
+
       public override void RenderHtmlHeaders( )
       {
          context.WriteHtmlTextNl( "<!DOCTYPE html>") ;
@@ -257,26 +262,18 @@ namespace GeneXus.Programs {
          context.CloseHtmlHeader( ) ;
          context.WriteHtmlTextNl( "<body class=\"Form\">") ;
          context.WriteHtmlTextNl( "<form id=\"MAINFORM\" name=\"MAINFORM\" method=\"post\" action=\""+formatLink("tplanlicencia.aspx")+HttpUtility.HtmlAttributeEncode( context.HttpContext.Request.Url.Query)+"\">") ;
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventName", "");
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventGridId", "");
-         context.httpAjaxContext.ajax_rsp_assign_hidden("_EventRowId", "");
-         context.httpAjaxContext.ajax_rsp_assign_hidden("vPLIFECINICANT", DateTimeUtil.FormatDateParm( AV26PLiFecInicAnt));
+         GxWebStd.gx_hidden_field( context, "_EventName", "");
+         GxWebStd.gx_hidden_field( context, "_EventGridId", "");
+         GxWebStd.gx_hidden_field( context, "_EventRowId", "");
+         GxWebStd.gx_hidden_field( context, "vPLIFECINICANT", DateTimeUtil.FormatDateParm( AV26PLiFecInicAnt));
       }
 
       public override void RenderHtmlContent( )
       {
-         context.WriteHtmlTextNl( "<h1 class=\"Title\">"+(StringUtil.StrCmp(Gx_mode, "INS")==0 ? "Agregar licencia" : "Licencia")+"</h1>") ;
          context.WriteHtmlText( "<p>") ;
          context.SendWebValue( StringUtil.Trim( StringUtil.Str( (decimal)(AV8FunId), 9, 0))+" - "+StringUtil.RTrim( AV17FunApeNom)+" ("+StringUtil.Str( (decimal)(AV13anio), 4, 0)+")") ;
          context.WriteHtmlTextNl( "</p>") ;
-         AV28i = 1;
-         while ( AV28i <= GX_msglist.getItemCount() )
-         {
-            context.WriteHtmlText( "<div class=\"ErrorViewer\">") ;
-            context.SendWebValue( GX_msglist.getItemText(AV28i)) ;
-            context.WriteHtmlTextNl( "</div>") ;
-            AV28i = (int)(AV28i+1);
-         }
+         GxWebStd.gx_msg_list( context, "", GX_msglist.DisplayMode, "", "ErrorViewer", "", "false");
          context.WriteHtmlTextNl( "<table class=\"Table\">") ;
          context.WriteHtmlText( "<tr><td>Tipo</td><td><select name=\"vTLICID\" id=\"vTLICID\">") ;
          AV28i = 1;
@@ -309,8 +306,8 @@ namespace GeneXus.Programs {
          RenderEdit( "Observación funcionario", "vPLIOBSFUN", AV20PLiObsFun);
          RenderEdit( "Observación supervisor", "vPLIOBSSUPE", AV21PLiObsSupe);
          context.WriteHtmlTextNl( "</table>") ;
-         context.WriteHtmlText( "<input type=\"button\" name=\"BTNENTER\" class=\"Button\" value=\"Confirmar\" onclick=\"return gxEvt('ENTER.');\"/> ") ;
-         context.WriteHtmlTextNl( "<input type=\"button\" name=\"BTNCANCEL\" class=\"Button\" value=\"Cancelar\" onclick=\"return gxEvt('ECANCEL.');\"/>") ;
+         GxWebStd.gx_button_ctrl( context, "BTNENTER", "Confirmar", 1, "Button", "ENTER.");
+         GxWebStd.gx_button_ctrl( context, "BTNCANCEL", "Cancelar", 1, "Button", "ECANCEL.");
       }
 
       void RenderEdit( string caption ,

@@ -39,7 +39,7 @@ namespace PlanCapacitacion.Tests
 				Assert.Contains("value=\"20\"", get);
 				Assert.DoesNotContain("Estudio", get); // the supervisor may not manage that type
 				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("LA", "06/07/2026", "17/07/2026", "20/07/2026", "10"));
-				Assert.Contains("gxPopUpReturn", r.Body);
+				Assert.Contains("o.gxPopUpReturn(v)", r.Body); // the page ended: back to the panel, which reloads
 				var row = db.Rows("SELECT PLiCorrel, TLicId, FunId, PLiFecInic, PLiDias, PLiCantDia, PLiAnioGoz, PLiEstado FROM PlanLice WHERE PLiCorrel <> 11").Single();
 				Assert.Equal(new object[] { 12L, "LA", 101L, "2026-07-06 00:00:00", 10L, 20L, 2026L, "SO" }, row);
 			}
@@ -69,7 +69,7 @@ namespace PlanCapacitacion.Tests
 			{
 				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("LA", ini, fin, rein, "10"));
 				Assert.Contains(message, r.Text);
-				Assert.DoesNotContain("gxPopUpReturn(v)", r.Body.Replace("function gxPopUpReturn(v)", ""));
+				Assert.DoesNotContain("o.gxPopUpReturn(v)", r.Body);
 				Assert.Single(db.Rows("SELECT 1 FROM PlanLice"));
 			}
 		}
