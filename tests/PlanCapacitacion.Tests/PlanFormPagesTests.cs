@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Web;
+using GeneXus.Http;
+using Xunit;
+
+namespace PlanCapacitacion.Tests
+{
+	// The leave form (tplanlicencia), the acceptance form (formaceptacion) and the plan import (planlicenciaimportacion),
+	// each driven through the handler factory like the browser does: a GET with the panel's parameters, then a post-back.
+	public class PlanFormPagesTests
+	{
+		const string Types = "INSERT INTO TipoLice (TLicId, TLicDes, TLicPermSu, TLicPermFu, TLicTipo) VALUES ('LA', 'Licencia anual', 'M', 'M', 'LA'), ('EST', 'Estudio', '', 'M', 'ES')";
+		const string People = "INSERT INTO Funciona (FunId, FunApeNom) VALUES (101, 'GOMEZ, LUIS'), (102, 'RODRIGUEZ, MARIA')";
+		const string Leave = "INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado, PLiFecInic, PLiFecFin, PLiFecRein, PLiDias, PLiCantDia, PLiAnioGoz, PLiAceptad, PLiObsFun, PLiObsSupe) VALUES (11, 'LA', 101, 0, 'SO', '2026-05-04 00:00:00', '2026-05-15 00:00:00', '2026-05-18 00:00:00', 10, 0, 2026, 'N', 'Otoño', '')";
+
+		static string Form(params string[] pairs)
+		{
+			var sb = new StringBuilder();
+			for (int i = 0; i < pairs.Length; i += 2)
+				sb.Append(sb.Length > 0 ? "&" : "").Append(pairs[i]).Append('=').Append(HttpUtility.UrlEncode(pairs[i + 1]));
+			return sb.ToString();
+		}
+
+		static string Edit(string tlicid, string ini, string fin, string rein, string dias, string estado = "SO") =>
+			Form("_EventName", "ENTER.", "vTLICID", tlicid, "vPLIFECINIC", ini, "vPLIFECFIN", fin, "vPLIFECREIN", rein, "vPLIDIAS", dias,
+				"vPLIESTADO", estado, "vPLIACEPTAD", "S", "vPLIOBSFUN", "", "vPLIOBSSUPE", "Ok");
+
+		[Fact]
+		public void Ins_creates_the_row_with_the_next_correlative_and_returns_to_the_panel()
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				string get = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S").Body;
+				Assert.Contains("GOMEZ, LUIS", get);
+				Assert.Contains("value=\"20\"", get);
+				Assert.DoesNotContain("Estudio", get); // the supervisor may not manage that type
+				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("LA", "06/07/2026", "17/07/2026", "20/07/2026", "10"));
+				Assert.Contains("o.gxPopUpReturn(v)", r.Body); // the page ended: back to the panel, which reloads
+				var row = db.Rows("SELECT PLiCorrel, TLicId, FunId, PLiFecInic, PLiDias, PLiCantDia, PLiAnioGoz, PLiEstado FROM PlanLice WHERE PLiCorrel <> 11").Single();
+				Assert.Equal(new object[] { 12L, "LA", 101L, "2026-07-06 00:00:00", 10L, 20L, 2026L, "SO" }, row);
+			}
+		}
+
+		[Fact]
+		public void Upd_shows_the_row_and_saves_it_back()
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				Assert.Contains("value=\"04/05/2026\"", PageRequest.Run("tplanlicencia.aspx", "101,0,11,,0,2026,UPD,20260331,S").Body);
+				PageRequest.Run("tplanlicencia.aspx", "101,0,11,,0,2026,UPD,20260331,S", Edit("EST", "11/05/2026", "15/05/2026", "18/05/2026", "5", "CO") + "&vPLIFECINICANT=20260504");
+				var row = db.Rows("SELECT TLicId, PLiEstado, PLiFecInic, PLiFecFin, PLiDias, PLiAceptad, PLiObsSupe FROM PlanLice WHERE PLiCorrel = 11").Single();
+				Assert.Equal(new object[] { "EST", "CO", "2026-05-11 00:00:00", "2026-05-15 00:00:00", 5L, "S", "Ok" }, row);
+			}
+		}
+
+		[Theory]
+		[InlineData("06/07/2025", "17/07/2025", "20/07/2025", "deben ser del año 2026")]
+		[InlineData("17/07/2026", "06/07/2026", "20/07/2026", "no puede ser anterior a la fecha de inicio")]
+		[InlineData("06/07/2026", "17/07/2026", "17/07/2026", "reintegro debe ser posterior")]
+		[InlineData("02/03/2026", "06/03/2026", "09/03/2026", "período ya liquidado")]
+		[InlineData("31/02/2026", "06/03/2026", "09/03/2026", "no es una fecha válida")]
+		public void Dates_outside_the_rules_are_refused(string ini, string fin, string rein, string message)
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("LA", ini, fin, rein, "10"));
+				Assert.Contains(message, r.Text);
+				Assert.DoesNotContain("o.gxPopUpReturn(v)", r.Body);
+				Assert.Single(db.Rows("SELECT 1 FROM PlanLice"));
+			}
+		}
+
+		[Fact]
+		public void A_type_the_supervisor_may_not_manage_is_refused()
+		{
+			using (var db = new TestDatabase(Types, People, Leave))
+			{
+				var r = PageRequest.Run("tplanlicencia.aspx", "101,0,0,LA,20,2026,INS,20260331,S", Edit("EST", "06/07/2026", "17/07/2026", "20/07/2026", "10"));
+				Assert.Contains("No tiene permiso para este tipo de licencia", r.Text);
+				Assert.Single(db.Rows("SELECT 1 FROM PlanLice"));
+			}
+		}
+
+		[Fact]
+		public void Formaceptacion_fills_the_model_and_sends_it_back_as_an_attachment()
+		{
+			using (new TestDatabase(Types, People, Leave))
+			{
+				byte[] model = Encoding.UTF8.GetBytes("Yo, [FunApeNom] ([FunId]), acepto la [TLicDes] del [PLiFecInicio] al [PLiFecFin], [PLiDias] días, reintegro [PLiFecReintegro].");
+				var r = PageRequest.Upload("formaceptacion.aspx", "11,101,doc;*.txt;*.rtf,Seleccione formulario modelo", "vMODELO", "modelo.txt", model, "_EventName", "ENTER.");
+				Assert.Equal(302, r.Status);
+				string location = r.Header("Location");
+				Assert.Contains("apdownload.aspx?", location);
+				var file = PageRequest.Run("apdownload.aspx", location.Substring(location.IndexOf('?') + 1), null, r.Header("Set-Cookie").Split(';')[0]);
+				Assert.Contains("FormularioAceptacion.txt", file.Header("Content-Disposition"));
+				Assert.Equal("Yo, GOMEZ, LUIS (101), acepto la Licencia anual del 04/05/2026 al 15/05/2026, 10 días, reintegro 18/05/2026.", Encoding.UTF8.GetString(file.Bytes));
+			}
+		}
+
+		[Fact]
+		public void Formaceptacion_refuses_a_model_of_another_kind()
+		{
+			using (new TestDatabase(Types, People, Leave))
+			{
+				var r = PageRequest.Upload("formaceptacion.aspx", "11,101,doc;*.txt;*.rtf,Modelo", "vMODELO", "modelo.pdf", new byte[] { 37, 80, 68, 70 }, "_EventName", "ENTER.");
+				Assert.Contains("El formulario modelo debe ser de tipo doc, txt, rtf", r.Text);
+			}
+		}
+
+		static byte[] Sheet(params object[][] rows)
+		{
+			using (var package = new OfficeOpenXml.ExcelPackage())
+			{
+				var sheet = package.Workbook.Worksheets.Add("Sheet1");
+				string[] header = { "Nº funcionario", "Apellidos y nombres", "Calendario", "Tipo", "Total", "Días", "Fecha inicio", "Fecha fin", "Fecha reintegro", "Estado", "Aceptada", "Observación funcionario", "Observación supervisor" };
+				for (int c = 0; c < header.Length; c++)
+					sheet.Cells[1, c + 1].Value = header[c];
+				for (int r = 0; r < rows.Length; r++)
+					for (int c = 0; c < rows[r].Length; c++)
+					{
+						sheet.Cells[r + 2, c + 1].Value = rows[r][c] is string d && d.Length == 10 && d[4] == '-' ? (object)DateTime.Parse(d) : rows[r][c];
+						if (sheet.Cells[r + 2, c + 1].Value is DateTime)
+							sheet.Cells[r + 2, c + 1].Style.Numberformat.Format = "dd/MM/yy";
+					}
+				return package.GetAsByteArray();
+			}
+		}
+
+		[Fact]
+		public void Import_creates_and_updates_the_year_rows_and_reports_the_skipped_ones()
+		{
+			using (var db = new TestDatabase(Types, People, Leave, "INSERT INTO FuncAlta (FunId, FunAL) VALUES (101, 0), (102, 0)"))
+			{
+				byte[] xlsx = Sheet(
+					new object[] { 101, "GOMEZ, LUIS", "Montevideo", "Licencia anual", 20, 10, "2026-05-04", "2026-05-15", "2026-05-18", "Confirmada", "Aceptada", "", "" },
+					new object[] { 101, "", "", "", 0, 5, "2026-08-03", "2026-08-07", "2026-08-10", "Solicitud", "", "Invierno", "" },
+					new object[] { 999, "NADIE", "", "Licencia anual", 20, 5, "2026-06-01", "2026-06-05", "2026-06-08", "Solicitud" },
+					new object[] { 102, "RODRIGUEZ, MARIA", "", "Licencia rara", 0, 5, "2026-06-01", "2026-06-05", "2026-06-08", "Solicitud" },
+					new object[] { 102, "", "", "Licencia anual", 20, 5, "2025-06-02", "2025-06-06", "2025-06-09", "Solicitud" },
+					new object[] { 102, "", "", "Licencia anual", 20, 5, "2026-03-02", "2026-03-06", "2026-03-09", "Solicitud" },
+					new object[] { 102, "", "", "Estudio", 10, 3, "2026-09-07", "2026-09-09", "2026-09-10", "Aceptada", "Examen", "" });
+				var r = PageRequest.Upload("planlicenciaimportacion.aspx", "2026,20260331", "vARCHIVO", "PlanLicencia.xlsx", xlsx, "_EventName", "ENTER.");
+				Assert.Contains("Licencias creadas: 2, actualizadas: 1, filas omitidas: 4", r.Text);
+				Assert.Contains("Fila 4: el funcionario 999 no existe", r.Text);
+				Assert.Contains("Fila 5: el tipo de licencia 'Licencia rara' no existe", r.Text);
+				Assert.Contains("Fila 6: las fechas no son del año 2026", r.Text);
+				Assert.Contains("Fila 7: la fecha de inicio es anterior al cierre 31/03/2026", r.Text);
+				var rows = db.Rows("SELECT PLiCorrel, FunId, TLicId, PLiFecInic, PLiDias, PLiEstado, PLiAceptad, PLiObsFun, PLiAnioGoz FROM PlanLice ORDER BY PLiCorrel");
+				Assert.Equal(new object[] { 11L, 101L, "LA", "2026-05-04 00:00:00", 10L, "CO", "S", "", 2026L }, rows[0]);
+				Assert.Equal(new object[] { 12L, 101L, "LA", "2026-08-03 00:00:00", 5L, "SO", "N", "Invierno", 2026L }, rows[1]);
+				Assert.Equal(new object[] { 13L, 102L, "EST", "2026-09-07 00:00:00", 3L, "N", "S", "Examen", 2026L }, rows[2]);
+				Assert.Equal(3, rows.Count);
+			}
+		}
+	}
+
+	// One request to a page through the stand-in's handler factory, outside a web server.
+	public class PageRequest : HttpWorkerRequest
+	{
+		readonly string page, query, method, contentType, cookie;
+		readonly byte[] body;
+		readonly MemoryStream output = new MemoryStream();
+		int status = 200;
+		readonly Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+		PageRequest(string page, string query, byte[] body, string contentType, string cookie)
+		{
+			this.page = page;
+			this.query = query ?? "";
+			this.body = body ?? new byte[0];
+			this.contentType = contentType;
+			this.cookie = cookie;
+			method = body == null ? "GET" : "POST";
+		}
+
+		public string Body => Encoding.UTF8.GetString(output.ToArray());
+		public string Text => HttpUtility.HtmlDecode(Body);
+		public byte[] Bytes => output.ToArray();
+		public int Status => status;
+		public string Header(string name) => headers.TryGetValue(name, out string v) ? v : "";
+
+		public static PageRequest Run(string page, string query, string form = null, string cookie = null)
+		{
+			return Run(page, query, form == null ? null : Encoding.UTF8.GetBytes(form), "application/x-www-form-urlencoded", cookie);
+		}
+
+		// A multipart post of one file (field name, file name, content) and plain fields.
+		public static PageRequest Upload(string page, string query, string field, string fileName, byte[] content, params string[] pairs)
+		{
+			string boundary = "----pages7" + Guid.NewGuid().ToString("N");
+			var ms = new MemoryStream();
+			void Write(string s) { byte[] b = Encoding.UTF8.GetBytes(s); ms.Write(b, 0, b.Length); }
+			for (int i = 0; i < pairs.Length; i += 2)
+				Write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + pairs[i] + "\"\r\n\r\n" + pairs[i + 1] + "\r\n");
+			Write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+			ms.Write(content, 0, content.Length);
+			Write("\r\n--" + boundary + "--\r\n");
+			return Run(page, query, ms.ToArray(), "multipart/form-data; boundary=" + boundary, null);
+		}
+
+		static PageRequest Run(string page, string query, byte[] body, string contentType, string cookie)
+		{
+			var wr = new PageRequest(page, query, body, contentType, cookie);
+			Assert.NotNull(typeof(GeneXus.Programs.tplanlicencia).Assembly); // loaded, so the factory finds the pages
+			var context = new HttpContext(wr);
+			IHttpHandler handler = new GXHttpHandlerFactory().GetHandler(context, wr.method, "/" + page, page);
+			handler.ProcessRequest(context);
+			context.Response.Flush();
+			return wr;
+		}
+
+		public override string GetUriPath() => "/" + page;
+		public override string GetQueryString() => query;
+		public override string GetRawUrl() => "/" + page + (query.Length > 0 ? "?" + query : "");
+		public override string GetHttpVerbName() => method;
+		public override string GetHttpVersion() => "HTTP/1.0";
+		public override string GetRemoteAddress() => "127.0.0.1";
+		public override int GetRemotePort() => 0;
+		public override string GetLocalAddress() => "127.0.0.1";
+		public override int GetLocalPort() => 80;
+		public override string GetServerName() => "localhost";
+		public override string GetFilePath() => "/" + page;
+		public override string GetFilePathTranslated() => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, page);
+		public override string GetAppPath() => "/";
+		public override string GetAppPathTranslated() => AppDomain.CurrentDomain.BaseDirectory;
+		public override byte[] GetPreloadedEntityBody() => body;
+		public override bool IsEntireEntityBodyIsPreloaded() => true;
+		public override int ReadEntityBody(byte[] buffer, int size) => 0;
+
+		public override string GetKnownRequestHeader(int index)
+		{
+			switch (index)
+			{
+				case HeaderContentType: return method == "POST" ? contentType : null;
+				case HeaderContentLength: return method == "POST" ? body.Length.ToString() : null;
+				case HeaderHost: return "localhost";
+				case HeaderCookie: return cookie;
+				default: return null;
+			}
+		}
+
+		public override void SendStatus(int statusCode, string statusDescription) => status = statusCode;
+		public override void SendKnownResponseHeader(int index, string value) => headers[GetKnownResponseHeaderName(index)] = value;
+		public override void SendUnknownResponseHeader(string name, string value) => headers[name] = value;
+		public override void SendResponseFromMemory(byte[] data, int length) => output.Write(data, 0, length);
+		public override void SendResponseFromFile(string filename, long offset, long length)
+		{
+			using (var f = File.OpenRead(filename))
+			{
+				f.Seek(offset, SeekOrigin.Begin);
+				byte[] b = new byte[length < 0 ? f.Length - offset : length];
+				int n = f.Read(b, 0, b.Length);
+				output.Write(b, 0, n);
+			}
+		}
+		public override void SendResponseFromFile(IntPtr handle, long offset, long length) => throw new NotSupportedException();
+		public override void FlushResponse(bool finalFlush) { }
+		public override void EndOfRequest() { }
+	}
+}
