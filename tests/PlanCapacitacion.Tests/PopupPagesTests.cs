@@ -1,0 +1,159 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Web;
+using System.Web.Hosting;
+using GeneXus.Application;
+using GeneXus.Http;
+using GeneXus.Programs;
+using GeneXus.Utils;
+using Xunit;
+
+namespace PlanCapacitacion.Tests
+{
+	// The pages the panel opens (confirm, delete, the two pickers, the redirection) and the printed plan, each driven
+	// through its own class by a GET (parameters as "?p1,p2,...") or a POST of its form.
+	public class PopupPagesTests
+	{
+		const string Employees =
+			"INSERT INTO Funciona (FunId, FunApeNom) VALUES (101,'GOMEZ, LUIS'),(102,'RODRIGUEZ, MARIA'),(103,'FERNANDEZ, JUAN');" +
+			"INSERT INTO FuncAlta (FunId, FunAL, FunActEgr) VALUES (101,0,'A'),(102,0,'A'),(103,0,'E');" +
+			"INSERT INTO FunAtrib (FunAId, FunADescri, FunATabla, FunATipo) VALUES (5,'Grupo de licencia','A','TX'),(6,'Horas','F','NU');" +
+			"INSERT INTO FunAtrVa (FunId, FunAId, FunAL, FunAValor) VALUES (101,5,0,'VENTAS'),(102,5,0,'VENTAS'),(103,5,0,'COMPRAS'),(101,6,0,'OTRO');";
+
+		[Fact]
+		public void Confirm_returns_the_answer_to_the_opener()
+		{
+			Assert.Contains("v=['S']", Run(new confirm(), "", "vTITULO=&vPREGUNTA=x&_EventName=E'SI'."));
+			Assert.Contains("v=['N']", Run(new confirm(), "", "vTITULO=&vPREGUNTA=x&_EventName=E'NO'."));
+			string form = Run(new confirm(), ",¿Desea confirmar la licencia?,", null);
+			Assert.Contains("¿Desea confirmar la licencia?", form);
+			Assert.DoesNotContain("o.gxPopUpReturn(v)", form);
+		}
+
+		[Fact]
+		public void ConfirmEliminaLicencia_deletes_the_row_only_on_si()
+		{
+			using (var db = new TestDatabase("INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado) VALUES (11,'LA',101,0,'SO'),(12,'LA',101,0,'SO');"))
+			{
+				Run(new confirmeliminalicencia(), "", "vPLICORREL=11&vESSUPERVISOR=S&_EventName=E'NO'.");
+				Assert.Equal(2, db.Rows("SELECT * FROM PlanLice").Count);
+				string page = Run(new confirmeliminalicencia(), "", "vPLICORREL=11&vESSUPERVISOR=S&_EventName=E'SI'.");
+				Assert.Contains("o.gxPopUpReturn(v)", page);
+				Assert.Equal(12L, Assert.Single(db.Rows("SELECT PLiCorrel FROM PlanLice"))[0]);
+			}
+		}
+
+		[Fact]
+		public void SelFuncionario_lists_active_employees_and_returns_the_chosen_one()
+		{
+			using (new TestDatabase(Employees))
+			{
+				string list = Run(new selfuncionario(), "0,N,,", null);
+				Assert.Contains("GOMEZ, LUIS", list);
+				Assert.Contains("RODRIGUEZ, MARIA", list);
+				Assert.DoesNotContain("FERNANDEZ", list);
+				Assert.DoesNotContain("GOMEZ", Run(new selfuncionario(), "", "vFUNID=0&vEGRESADOS=N&vFUNAPENOMF=rod&vFUNCARID="));
+				Assert.Contains("v=['102','']", Run(new selfuncionario(), "", "vFUNID=0&vEGRESADOS=N&vFUNCARID=&FUNID_0002=102&_EventName=E'SELECCIONAR'.0002"));
+			}
+		}
+
+		[Fact]
+		public void SelFunAtribCod_lists_the_values_of_the_attribute_and_returns_the_chosen_one()
+		{
+			using (new TestDatabase(Employees))
+			{
+				string list = Run(new selfunatribcod(), "5,", null);
+				Assert.Contains("Grupo de licencia", list);
+				Assert.Equal(2, list.Split(new[] { "'SELECCIONAR" }, StringSplitOptions.None).Length - 1);
+				Assert.True(list.IndexOf("COMPRAS") < list.IndexOf("VENTAS"));
+				Assert.DoesNotContain("OTRO", list);
+				Assert.Contains("v=['5','VENTAS']", Run(new selfunatribcod(), "", "vFUNAID=5&vFUNAVALOR=&FUNAVALOR_0002=VENTAS&_EventName=E'SELECCIONAR'.0002"));
+			}
+		}
+
+		[Fact]
+		public void Redireccion_opens_the_link_and_goes_back_to_the_second()
+		{
+			string page = Run(new redireccion(), HttpUtility.UrlEncode("aplanlicenciaimpreso.aspx?abc") + ",planlicenciasupervisor.aspx", null);
+			Assert.Contains("href=\"aplanlicenciaimpreso.aspx?abc\"", page);
+			Assert.Contains("href=\"planlicenciasupervisor.aspx\"", page);
+		}
+
+		[Fact]
+		public void APlanLicenciaImpreso_prints_the_rows_of_the_session_with_the_filters()
+		{
+			var grid = new GXBaseCollection<SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem>(new GxContext(), "SDTPlanLicenciaGridItem", "GenteAGv2");
+			var row = new SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem();
+			row.gxTpr_Funid = 101;
+			row.gxTpr_Funapenom = "GOMEZ, LUIS";
+			row.gxTpr_Tlicdes = "Licencia anual";
+			row.gxTpr_Plidias = 10;
+			row.gxTpr_Plifecinicio = new DateTime(2026, 1, 5);
+			row.gxTpr_Pliestado = "CO";
+			grid.Add(row, 0);
+			string output;
+			using (var writer = new StringWriter())
+			{
+				var http = new HttpContext(new FormRequest("aplanlicenciaimpreso.aspx", "", null, writer));
+				var context = new GxContext(0, null, http);
+				context.GetSession().Set("PlanLicenciaImpreso.SDTPlanLicenciaGrid", grid.ToXml(false, true, "SDTPlanLicenciaGrid", ""));
+				new aplanlicenciaimpreso(context).execute(2026, "VENTAS", DateTime.MinValue, DateTime.MinValue, "", "", "CO");
+				http.Response.Flush();
+				output = writer.ToString();
+			}
+			Assert.Contains("Plan de licencias 2026", output);
+			Assert.Contains("Grupo: VENTAS", output);
+			Assert.Contains("Estado: Confirmada", output);
+			Assert.Contains("<td>GOMEZ, LUIS</td><td>Licencia anual</td>", output);
+			Assert.Contains("<td>05/01/26</td>", output);
+		}
+
+		static string Run(GXDataArea page, string query, string form)
+		{
+			using (var writer = new StringWriter())
+			{
+				var http = new HttpContext(new FormRequest(page.GetType().Name + ".aspx", query, form, writer));
+				page.ProcessRequest(http);
+				http.Response.Flush();
+				return writer.ToString();
+			}
+		}
+
+		// A request for the page: GET with the query, or POST of the form (url-encoded).
+		class FormRequest : SimpleWorkerRequest
+		{
+			readonly byte[] body;
+
+			public FormRequest(string page, string query, string form, TextWriter output)
+				: base("/", AppDomain.CurrentDomain.BaseDirectory, page, query, output)
+			{
+				body = form == null ? null : Encoding.UTF8.GetBytes(form.Replace("'", "%27"));
+			}
+
+			public override string GetHttpVerbName()
+			{
+				return body == null ? "GET" : "POST";
+			}
+
+			public override byte[] GetPreloadedEntityBody()
+			{
+				return body;
+			}
+
+			public override bool IsEntireEntityBodyIsPreloaded()
+			{
+				return body != null;
+			}
+
+			public override string GetKnownRequestHeader(int index)
+			{
+				if (body != null && index == HeaderContentType)
+					return "application/x-www-form-urlencoded";
+				if (body != null && index == HeaderContentLength)
+					return body.Length.ToString();
+				return base.GetKnownRequestHeader(index);
+			}
+		}
+	}
+}
