@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Hosting;
+using GeneXus.Http;
+using GeneXus.Programs;
+using Xunit;
+
+namespace PlanCapacitacion.Tests
+{
+	// The panel as the site runs it: a request goes in through the handler factory of web.config, the HTML comes out.
+	public class PanelTests : IDisposable
+	{
+		readonly TestDatabase db = new TestDatabase(File.ReadAllText(TestDatabase.RepoFile("db/sample.sql")));
+
+		public void Dispose()
+		{
+			db.Dispose();
+		}
+
+		// The site's application: an ASP.NET application domain on a folder whose bin/ is the tests' folder.
+		static readonly Lazy<Site> site = new Lazy<Site>(() =>
+		{
+			string root = Path.Combine(Path.GetTempPath(), "plancap-site-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(root);
+			Process.Start("ln", "-s \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\" \"" + Path.Combine(root, "bin") + "\"").WaitForExit();
+			return (Site)ApplicationHost.CreateApplicationHost(typeof(Site), "/", root);
+		});
+
+		public class Site : MarshalByRefObject
+		{
+			class Request : SimpleWorkerRequest
+			{
+				readonly string method;
+				readonly byte[] body;
+
+				public Request(string page, string method, string form, TextWriter output) : base(page, "", output)
+				{
+					this.method = method;
+					body = Encoding.UTF8.GetBytes(form ?? "");
+				}
+
+				public override string GetHttpVerbName() { return method; }
+				public override byte[] GetPreloadedEntityBody() { return body; }
+				public override bool IsEntireEntityBodyIsPreloaded() { return true; }
+				public override int ReadEntityBody(byte[] buffer, int size) { return 0; }
+				public override int GetTotalEntityBodyLength() { return body.Length; }
+
+				public override string GetKnownRequestHeader(int index)
+				{
+					if (method == "POST" && index == HeaderContentType)
+						return "application/x-www-form-urlencoded";
+					if (method == "POST" && index == HeaderContentLength)
+						return body.Length.ToString();
+					return base.GetKnownRequestHeader(index);
+				}
+			}
+
+			public void SignIn(int funId)
+			{
+				new GxWebSession(null).Set("global", "<sdtGlobal xmlns=\"GenteAGv2\"><FunId>" + funId + "</FunId><Base></Base></sdtGlobal>");
+			}
+
+			public string Send(string method, string form)
+			{
+				var output = new StringWriter();
+				var http = new HttpContext(new Request("planlicenciasupervisor.aspx", method, form, output));
+				HttpContext.Current = http;
+				try
+				{
+					GC.KeepAlive(typeof(planlicenciasupervisor));
+					IHttpHandler page = new GXHttpHandlerFactory().GetHandler(http, method, "/planlicenciasupervisor.aspx", null);
+					page.ProcessRequest(http);
+					http.Response.Flush();
+				}
+				finally
+				{
+					HttpContext.Current = null;
+				}
+				return output.ToString();
+			}
+		}
+
+		static string SignIn(int funId)
+		{
+			site.Value.SignIn(funId);
+			return Send("GET", null);
+		}
+
+		static string Send(string method, Dictionary<string, string> form)
+		{
+			var body = new StringBuilder();
+			if (form != null)
+				foreach (var f in form)
+					body.Append(body.Length > 0 ? "&" : "").Append(HttpUtility.UrlEncode(f.Key)).Append('=').Append(HttpUtility.UrlEncode(f.Value));
+			return site.Value.Send(method, body.ToString());
+		}
+
+		// What the browser posts back: hidden fields, text fields and the selected options of the page.
+		static Dictionary<string, string> Form(string html)
+		{
+			var form = new Dictionary<string, string>();
+			foreach (Match m in Regex.Matches(html, "<input type=\"(?:hidden|text)\"[^>]*?name=\"([^\"]*)\"[^>]*?value=\"([^\"]*)\""))
+				form[HttpUtility.HtmlDecode(m.Groups[1].Value)] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+			foreach (Match m in Regex.Matches(html, "<select id=\"[^\"]*\" name=\"([^\"]*)\"[^>]*>(.*?)</select>"))
+			{
+				Match sel = Regex.Match(m.Groups[2].Value, "<option value=\"([^\"]*)\" selected");
+				form[m.Groups[1].Value] = sel.Success ? HttpUtility.HtmlDecode(sel.Groups[1].Value) : "";
+			}
+			return form;
+		}
+
+		static string Event(string html, string evt, Action<Dictionary<string, string>> fill = null)
+		{
+			var form = Form(html);
+			fill?.Invoke(form);
+			form["_EventName"] = evt;
+			return Send("POST", form);
+		}
+
+		static string Text(string html)
+		{
+			return HttpUtility.HtmlDecode(html);
+		}
+
+		static int Rows(string html)
+		{
+			return Regex.Matches(html, "gxrow=\"").Count;
+		}
+
+		[Fact]
+		public void OpeningShowsTheFiltersForTheEnabledYearsAndAnEmptyGrid()
+		{
+			string html = SignIn(100);
+			Assert.Contains("<title>Supervisar licencias</title>", html);
+			Assert.Contains("<option value=\"2026\" selected>2026</option>", html);
+			Assert.Contains("<option value=\"2024\">2024</option>", html);
+			Assert.DoesNotContain("<option value=\"2023\"", html);
+			Assert.Contains("id=\"TBGRUPOLICENCIA\"", html);
+			Assert.Contains("name=\"vTLICIDF\"", html);
+			Assert.Equal(0, Rows(html));
+		}
+
+		[Fact]
+		public void RenovarLoadsThePlanOfTheSupervisedEmployeesAndTheEmployeeFilterNarrowsIt()
+		{
+			string page = SignIn(100);
+			string all = Event(page, "E'RENOVAR'.");
+			Assert.Equal(12, Rows(all));
+			Assert.Contains("Página 1 de 2", Text(all));
+			Assert.DoesNotContain("COMPRAS", all);
+
+			string one = Event(all, "E'RENOVAR'.", f => f["vFUNIDF"] = "102");
+			Assert.Contains("RODRIGUEZ, MARIA", one);
+			Assert.DoesNotContain("FERNANDEZ, JUAN", one);
+			Assert.DoesNotContain("Página", Text(one));
+		}
+
+		[Fact]
+		public void NextPageShowsTheRestOfTheRows()
+		{
+			string all = Event(SignIn(100), "E'RENOVAR'.");
+			string next = Event(all, "EGRIDPLANLICENCIA_NEXTPAGE.");
+			Assert.Contains("Página 2 de 2", Text(next));
+			Assert.Contains(">SILVA, LAURA<", next);
+			Assert.DoesNotContain(">FERNANDEZ, JUAN<", next);
+		}
+
+		[Fact]
+		public void DeletingAConfirmedLeaveFromItsRowIsRefused()
+		{
+			string one = Event(SignIn(100), "E'RENOVAR'.", f => f["vFUNIDF"] = "102");
+			Match confirmed = Regex.Match(one, "gxrow=\"(\\d{4})\">(?:(?!gxrow=).)*?Confirmada", RegexOptions.Singleline);
+			Assert.True(confirmed.Success);
+			string html = Event(one, "E'ELIMINAR'." + confirmed.Groups[1].Value);
+			Assert.Contains("No puede eliminar una licencia confirmada.", Text(html));
+		}
+
+		[Fact]
+		public void DatesOutsideTheYearAndBadDatesGiveTheirMessages()
+		{
+			string page = SignIn(100);
+			string outside = Event(page, "E'RENOVAR'.", f => f["vPLIFECINICIOF"] = "01/01/25");
+			Assert.Contains("La fechas Desde/Hasta deben ser del año 2026", Text(outside));
+			string bad = Event(page, "E'RENOVAR'.", f => f["vPLIFECFINF"] = "45/13/26");
+			Assert.Contains("PLi Fec Fin F", bad);
+		}
+
+		[Fact]
+		public void AnEmployeeWhoSupervisesNobodyCannotUseThePanel()
+		{
+			string html = SignIn(101);
+			Assert.DoesNotContain("MAINFORM", html);
+			Assert.DoesNotContain("vANIO", html);
+		}
+	}
+}
