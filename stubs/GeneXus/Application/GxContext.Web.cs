@@ -116,16 +116,17 @@ namespace GeneXus.Application
             return "";
          foreach (string key in Response.Cookies.AllKeys)
             if (key == name)
-               return HttpUtility.UrlDecode(Response.Cookies[name].Value ?? "");
+               return Response.Cookies[name].Value ?? "";
          HttpCookie c = HttpContext.Request.Cookies[name];
-         return c == null ? "" : HttpUtility.UrlDecode(c.Value ?? "");
+         // Mono escapes cookie values when it sends them, and gives them back as they come.
+         return c == null ? "" : Uri.UnescapeDataString(c.Value ?? "");
       }
 
       public short SetCookie(string name, string value, string path, DateTime expires, string domain, int secure)
       {
          if (HttpContext == null)
             return 1;
-         HttpCookie c = new HttpCookie(name, HttpUtility.UrlEncode(value ?? ""));
+         HttpCookie c = new HttpCookie(name, value ?? "");
          c.Path = string.IsNullOrEmpty(path) ? "/" : path;
          if (expires != DateTime.MinValue)
             c.Expires = expires;

@@ -20,7 +20,7 @@ namespace GeneXus.Http
             return new string[0];
          string page = System.IO.Path.GetFileName(h.Request.Path);
          string key = Crypto.Decrypt64(context.GetCookie("GX_SESSION_ID"), Crypto.GetServerKey());
-         string plain = key.Length > 0 ? Crypto.UriDecrypt64(query, key) : "";
+         string plain = Crypto.UriDecrypt64(query, key);
          if (plain.Length > 6)
          {
             string body = plain.Substring(0, plain.Length - 6);
