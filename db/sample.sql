@@ -81,6 +81,7 @@ INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado, PLiFecInic, PL
           CASE WHEN id % 2 = 0 THEN '2026-02-16 00:00:00' END,
           5, 5, 2026, 'N', '', '', '2025-12-01 08:00:00' FROM f;
 INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado, PLiFecInic, PLiFecFin, PLiFecRein, PLiDias, PLiCantDia, PLiAnioGoz, PLiAceptad, PLiObsFun, PLiObsSupe, PLiFecModi) VALUES
+   (19, 'LA', 101, 0, 'SO', '2026-05-04 00:00:00', '2026-05-08 00:00:00', '2026-05-11 00:00:00', 5, 0, 2026, 'N', 'Otono', '', '2026-02-10 12:00:00'),
    (71, 'LA', 107, 0, 'SO', '2026-04-06 00:00:00', '2026-04-17 00:00:00', '2026-04-20 00:00:00', 10, 0, 2026, 'N', '', '', '2025-12-02 11:00:00');
 
 -- Payroll history 2025-2026 (monthly liquidations): worked days every month, leave taken in March 2026.

@@ -132,6 +132,8 @@ namespace GeneXus.Programs {
                         if ( StringUtil.StrCmp(sEvt, "RFR") == 0 )
                         {
                            context.wbHandled = 1;
+                           /* A called object returned (its window closed): reload, as the events that call one ask with cargarGrid */
+                           AV106cargarGrid = true;
                            dynload_actions( ) ;
                         }
                         else if ( StringUtil.StrCmp(sEvt, "'RENOVAR'") == 0 )

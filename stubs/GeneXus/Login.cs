@@ -19,6 +19,8 @@ namespace GeneXus.Programs
          if (context.Request.HttpMethod == "POST" && int.TryParse((context.Request.Form["FUNID"] ?? "").Trim(), out funId) && funId > 0)
          {
             new GxWebSession(context).Set("global", "<sdtGlobal xmlns=\"GenteAGv2\"><FunId>" + funId + "</FunId><Base></Base></sdtGlobal>");
+            // A new sign-in starts a new GX_SESSION_ID (its key may come from an earlier server process).
+            context.Response.Cookies.Add(new HttpCookie("GX_SESSION_ID", "") { Expires = System.DateTime.Now.AddDays(-1) });
             context.Response.Redirect("planlicenciasupervisor.aspx", false);
             return;
          }

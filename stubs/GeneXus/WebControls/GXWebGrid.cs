@@ -106,7 +106,9 @@ namespace GeneXus.WebControls
             case "edit":
                {
                   string name = Convert.ToString(props[0]);
-                  string text = Convert.ToString(props[2]).Length > 0 ? Convert.ToString(props[2]) : Convert.ToString(props[1]);
+                  // props[2] is the value formatted by its picture (a zero under "ZZZZ" is blank); "" for plain text.
+                  bool numeric = Convert.ToString(props[3]).Contains("numeric");
+                  string text = numeric || Convert.ToString(props[2]).Length > 0 ? Convert.ToString(props[2]) : Convert.ToString(props[1]);
                   if (text.Trim(' ', '/', ':').Length == 0)
                      text = "";
                   string title = Convert.ToString(props[7]);
