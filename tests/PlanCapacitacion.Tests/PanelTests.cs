@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
-using System.Web.Hosting;
 using GeneXus.Http;
-using GeneXus.Programs;
 using Xunit;
 
 namespace PlanCapacitacion.Tests
@@ -22,72 +19,9 @@ namespace PlanCapacitacion.Tests
 			db.Dispose();
 		}
 
-		// The site's application: an ASP.NET application domain on a folder whose bin/ is the tests' folder.
-		static readonly Lazy<Site> site = new Lazy<Site>(() =>
-		{
-			string root = Path.Combine(Path.GetTempPath(), "plancap-site-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(root);
-			Process.Start("ln", "-s \"" + AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "\" \"" + Path.Combine(root, "bin") + "\"").WaitForExit();
-			return (Site)ApplicationHost.CreateApplicationHost(typeof(Site), "/", root);
-		});
-
-		public class Site : MarshalByRefObject
-		{
-			class Request : SimpleWorkerRequest
-			{
-				readonly string method;
-				readonly byte[] body;
-
-				public Request(string page, string method, string form, TextWriter output) : base(page, "", output)
-				{
-					this.method = method;
-					body = Encoding.UTF8.GetBytes(form ?? "");
-				}
-
-				public override string GetHttpVerbName() { return method; }
-				public override byte[] GetPreloadedEntityBody() { return body; }
-				public override bool IsEntireEntityBodyIsPreloaded() { return true; }
-				public override int ReadEntityBody(byte[] buffer, int size) { return 0; }
-				public override int GetTotalEntityBodyLength() { return body.Length; }
-
-				public override string GetKnownRequestHeader(int index)
-				{
-					if (method == "POST" && index == HeaderContentType)
-						return "application/x-www-form-urlencoded";
-					if (method == "POST" && index == HeaderContentLength)
-						return body.Length.ToString();
-					return base.GetKnownRequestHeader(index);
-				}
-			}
-
-			public void SignIn(int funId)
-			{
-				new GxWebSession(null).Set("global", "<sdtGlobal xmlns=\"GenteAGv2\"><FunId>" + funId + "</FunId><Base></Base></sdtGlobal>");
-			}
-
-			public string Send(string method, string form)
-			{
-				var output = new StringWriter();
-				var http = new HttpContext(new Request("planlicenciasupervisor.aspx", method, form, output));
-				HttpContext.Current = http;
-				try
-				{
-					GC.KeepAlive(typeof(planlicenciasupervisor));
-					IHttpHandler page = new GXHttpHandlerFactory().GetHandler(http, method, "/planlicenciasupervisor.aspx", null);
-					page.ProcessRequest(http);
-					http.Response.Flush();
-				}
-				finally
-				{
-					HttpContext.Current = null;
-				}
-				return output.ToString();
-			}
-		}
-
 		static string SignIn(int funId)
 		{
-			site.Value.SignIn(funId);
+			new GxWebSession(null).Set("global", "<sdtGlobal xmlns=\"GenteAGv2\"><FunId>" + funId + "</FunId><Base></Base></sdtGlobal>");
 			return Send("GET", null);
 		}
 
@@ -97,7 +31,7 @@ namespace PlanCapacitacion.Tests
 			if (form != null)
 				foreach (var f in form)
 					body.Append(body.Length > 0 ? "&" : "").Append(HttpUtility.UrlEncode(f.Key)).Append('=').Append(HttpUtility.UrlEncode(f.Value));
-			return site.Value.Send(method, body.ToString());
+			return PageRequest.Run("planlicenciasupervisor.aspx", "", method == "GET" ? null : body.ToString()).Body;
 		}
 
 		// What the browser posts back: hidden fields, text fields and the selected options of the page.

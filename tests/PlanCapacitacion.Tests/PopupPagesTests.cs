@@ -1,8 +1,5 @@
 using System;
-using System.IO;
-using System.Text;
 using System.Web;
-using System.Web.Hosting;
 using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Programs;
@@ -92,16 +89,8 @@ namespace PlanCapacitacion.Tests
 			row.gxTpr_Plifecinicio = new DateTime(2026, 1, 5);
 			row.gxTpr_Pliestado = "CO";
 			grid.Add(row, 0);
-			string output;
-			using (var writer = new StringWriter())
-			{
-				var http = new HttpContext(new FormRequest("aplanlicenciaimpreso.aspx", "", null, writer));
-				var context = new GxContext(0, null, http);
-				context.GetSession().Set("PlanLicenciaImpreso.SDTPlanLicenciaGrid", grid.ToXml(false, true, "SDTPlanLicenciaGrid", ""));
-				new aplanlicenciaimpreso(context).execute(2026, "VENTAS", DateTime.MinValue, DateTime.MinValue, "", "", "CO");
-				http.Response.Flush();
-				output = writer.ToString();
-			}
+			new GxContext().GetSession().Set("PlanLicenciaImpreso.SDTPlanLicenciaGrid", grid.ToXml(false, true, "SDTPlanLicenciaGrid", ""));
+			string output = PageRequest.Run("aplanlicenciaimpreso.aspx", "2026,VENTAS,,,,,CO").Body;
 			Assert.Contains("Plan de licencias 2026", output);
 			Assert.Contains("Grupo: VENTAS", output);
 			Assert.Contains("Estado: Confirmada", output);
@@ -111,49 +100,7 @@ namespace PlanCapacitacion.Tests
 
 		static string Run(GXDataArea page, string query, string form)
 		{
-			using (var writer = new StringWriter())
-			{
-				var http = new HttpContext(new FormRequest(page.GetType().Name + ".aspx", query, form, writer));
-				page.ProcessRequest(http);
-				http.Response.Flush();
-				return writer.ToString();
-			}
-		}
-
-		// A request for the page: GET with the query, or POST of the form (url-encoded).
-		class FormRequest : SimpleWorkerRequest
-		{
-			readonly byte[] body;
-
-			public FormRequest(string page, string query, string form, TextWriter output)
-				: base("/", AppDomain.CurrentDomain.BaseDirectory, page, query, output)
-			{
-				body = form == null ? null : Encoding.UTF8.GetBytes(form.Replace("'", "%27"));
-			}
-
-			public override string GetHttpVerbName()
-			{
-				return body == null ? "GET" : "POST";
-			}
-
-			public override byte[] GetPreloadedEntityBody()
-			{
-				return body;
-			}
-
-			public override bool IsEntireEntityBodyIsPreloaded()
-			{
-				return body != null;
-			}
-
-			public override string GetKnownRequestHeader(int index)
-			{
-				if (body != null && index == HeaderContentType)
-					return "application/x-www-form-urlencoded";
-				if (body != null && index == HeaderContentLength)
-					return body.Length.ToString();
-				return base.GetKnownRequestHeader(index);
-			}
+			return PageRequest.Run(page.GetType().Name + ".aspx", query, form == null ? null : form.Replace("'", "%27")).Body;
 		}
 	}
 }
