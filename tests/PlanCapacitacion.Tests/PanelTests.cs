@@ -115,6 +115,29 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
+		public void ChoosingTheAnnualTypeShowsConDiasPendientes()
+		{
+			string page = SignIn(100);
+			Assert.Contains("id=\"TBCONDIASPENDIENTES\" class=\"Label\" style=\"display:none;\"", page);
+			string annual = Event(page, "EVTLICIDF.ISVALID.", f => f["vTLICIDF"] = "LA");
+			Assert.Contains("id=\"TBCONDIASPENDIENTES\" class=\"Label\">", annual);
+		}
+
+		[Fact]
+		public void ConfirmingASolicitedLeaveAsksAndThenConfirmsIt()
+		{
+			string one = Event(SignIn(100), "E'RENOVAR'.", f => f["vFUNIDF"] = "101");
+			Match solicited = Regex.Match(one, "gxrow=\"(\\d{4})\">(?:(?!gxrow=).)*?04/05/26", RegexOptions.Singleline);
+			string asked = Event(one, "E'CONFIRMADA'." + solicited.Groups[1].Value);
+			Assert.Contains("confirm.aspx?", asked);
+			Assert.Equal("SO", db.Rows("SELECT PLiEstado FROM PlanLice WHERE PLiCorrel = 19")[0][0]);
+			string answered = Event(asked, "ERFR.", f => f["vRESPUESTA"] = "S");
+			Assert.Equal("CO", db.Rows("SELECT PLiEstado FROM PlanLice WHERE PLiCorrel = 19")[0][0]);
+			Assert.NotEmpty(db.Rows("SELECT * FROM Auditori WHERE AudDescrip LIKE '%Estado = CO%'"));
+			Assert.Contains("Confirmada", Event(answered, "ERFR."));
+		}
+
+		[Fact]
 		public void DatesOutsideTheYearAndBadDatesGiveTheirMessages()
 		{
 			string page = SignIn(100);
