@@ -79,14 +79,14 @@ namespace GeneXus.Programs {
 
       public override void RenderHtmlContent( )
       {
-         /* The link opens in a new window; when the browser lets it, this window goes on to Link1 */
+         /* The link opens in a new window and this window goes on to Link1; when the browser blocks the window, the link opens here */
          context.WriteHtmlText( "<div class=\"gx-ct-body form-horizontal Form-fx\">") ;
          context.WriteHtmlText( "<a id=\"LINK\" target=\"_blank\" href=\"") ;
          context.SendWebValue( StringUtil.RTrim( AV5Link)) ;
          context.WriteHtmlText( "\">Abrir</a> <a id=\"LINK1\" href=\"") ;
          context.SendWebValue( StringUtil.RTrim( AV6Link1)) ;
          context.WriteHtmlTextNl( "\">Volver</a>") ;
-         context.WriteHtmlTextNl( "<script>if(window.open(document.getElementById('LINK').href,'_blank'))location.replace(document.getElementById('LINK1').href);</script>") ;
+         context.WriteHtmlTextNl( "<script>location.replace(document.getElementById(window.open(document.getElementById('LINK').href,'_blank')?'LINK1':'LINK').href);</script>") ;
          context.WriteHtmlTextNl( "</div>") ;
       }
 
