@@ -220,6 +220,7 @@ namespace GeneXus.Programs {
          context.WriteHtmlText( "<title>") ;
          context.SendWebValue( AV11titulo) ;
          context.WriteHtmlTextNl( "</title>") ;
+         AddThemeStyleSheetFile("", context.GetTheme( )+".css", "?"+GetCacheInvalidationToken( ));
          MasterPageObj.master_styles( ) ;
          context.CloseHtmlHeader( ) ;
          context.WriteHtmlTextNl( "<body class=\"Form\">") ;

@@ -224,6 +224,7 @@ namespace GeneXus.Programs {
          context.WriteHtmlText( "<title>") ;
          context.SendWebValue( "Generar planificación") ;
          context.WriteHtmlTextNl( "</title>") ;
+         AddThemeStyleSheetFile("", context.GetTheme( )+".css", "?"+GetCacheInvalidationToken( ));
          MasterPageObj.master_styles( ) ;
          context.CloseHtmlHeader( ) ;
          context.WriteHtmlTextNl( "<body class=\"Form\">") ;

@@ -99,6 +99,7 @@ namespace GeneXus.Programs {
          context.WriteHtmlText( "<title>") ;
          context.SendWebValue( Form.Caption) ;
          context.WriteHtmlTextNl( "</title>") ;
+         AddThemeStyleSheetFile("", context.GetTheme( )+".css", "?"+GetCacheInvalidationToken( ));
          MasterPageObj.master_styles( ) ;
          context.CloseHtmlHeader( ) ;
          context.WriteHtmlTextNl( "<body class=\"form-horizontal Form\">") ;

@@ -258,6 +258,7 @@ namespace GeneXus.Programs {
          context.WriteHtmlText( "<title>") ;
          context.SendWebValue( "Licencia") ;
          context.WriteHtmlTextNl( "</title>") ;
+         AddThemeStyleSheetFile("", context.GetTheme( )+".css", "?"+GetCacheInvalidationToken( ));
          MasterPageObj.master_styles( ) ;
          context.CloseHtmlHeader( ) ;
          context.WriteHtmlTextNl( "<body class=\"Form\">") ;
