@@ -31,7 +31,7 @@ namespace GeneXus.Programs {
             createObjects();
             initialize();
          }
-         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("promptmasterpage", "GeneXus.Programs.promptmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
+         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
          MasterPageObj.setDataArea(this,false);
          MasterPageObj.webExecute();
          cleanup();
@@ -127,9 +127,6 @@ namespace GeneXus.Programs {
       public override void RenderHtmlContent( )
       {
          context.WriteHtmlText( "<div class=\"gx-ct-body form-horizontal Form-fx\">") ;
-         context.WriteHtmlText( "<h3 class=\"Title\">") ;
-         context.SendWebValue( AV5Titulo) ;
-         context.WriteHtmlTextNl( "</h3>") ;
          context.WriteHtmlText( "<p class=\"TextBlock\">") ;
          context.SendWebValue( AV6Pregunta) ;
          context.WriteHtmlTextNl( "</p>") ;

@@ -31,7 +31,7 @@ namespace GeneXus.Programs {
             createObjects();
             initialize();
          }
-         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("promptmasterpage", "GeneXus.Programs.promptmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
+         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
          MasterPageObj.setDataArea(this,false);
          MasterPageObj.webExecute();
          cleanup();

@@ -32,7 +32,7 @@ namespace GeneXus.Programs {
             createObjects();
             initialize();
          }
-         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("promptmasterpage", "GeneXus.Programs.promptmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
+         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
          MasterPageObj.setDataArea(this,false);
          MasterPageObj.webExecute();
          cleanup();
@@ -112,9 +112,6 @@ namespace GeneXus.Programs {
       public override void RenderHtmlContent( )
       {
          context.WriteHtmlText( "<div class=\"gx-ct-body form-horizontal Form-fx\">") ;
-         context.WriteHtmlText( "<h3 class=\"Title\">") ;
-         context.SendWebValue( Form.Caption) ;
-         context.WriteHtmlTextNl( "</h3>") ;
          context.WriteHtmlTextNl( "<table class=\"Grid\" id=\"Grid1ContainerTbl\"><tr><th>Valor</th><th></th></tr>") ;
          nGXsfl_11_idx = 0;
          /* Using cursor H001E2 */

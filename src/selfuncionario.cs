@@ -32,7 +32,7 @@ namespace GeneXus.Programs {
             createObjects();
             initialize();
          }
-         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("promptmasterpage", "GeneXus.Programs.promptmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
+         MasterPageObj = (GXMasterPage) ClassLoader.GetInstance("appmasterpage", "GeneXus.Programs.appmasterpage", new Object[] {new GxContext( context.handle, context.DataStores, context.HttpContext)});
          MasterPageObj.setDataArea(this,false);
          MasterPageObj.webExecute();
          cleanup();
@@ -113,9 +113,6 @@ namespace GeneXus.Programs {
       public override void RenderHtmlContent( )
       {
          context.WriteHtmlText( "<div class=\"gx-ct-body form-horizontal Form-fx\">") ;
-         context.WriteHtmlText( "<h3 class=\"Title\">") ;
-         context.SendWebValue( Form.Caption) ;
-         context.WriteHtmlTextNl( "</h3>") ;
          context.WriteHtmlText( "<label for=\"vFUNAPENOMF\">Apellidos y nombres</label> <input type=\"text\" id=\"vFUNAPENOMF\" name=\"vFUNAPENOMF\" value=\"") ;
          context.SendWebValue( StringUtil.RTrim( AV7FunApeNomF)) ;
          context.WriteHtmlTextNl( "\"/> <input type=\"submit\" name=\"BTNBUSCAR\" value=\"Buscar\" class=\"Button\"/>") ;
