@@ -30,7 +30,7 @@ namespace PlanCapacitacion.Tests
 				"vPLIESTADO", estado, "vPLIACEPTAD", "S", "vPLIOBSFUN", "", "vPLIOBSSUPE", "Ok");
 
 		[Fact]
-		public void Ins_creates_the_row_with_the_next_correlative_and_returns_to_the_panel()
+		public void InsCreatesTheRowWithTheNextCorrelativeAndReturnsToThePanel()
 		{
 			using (var db = new TestDatabase(Types, People, Leave))
 			{
@@ -46,7 +46,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void Upd_shows_the_row_and_saves_it_back()
+		public void UpdShowsTheRowAndSavesItBack()
 		{
 			using (var db = new TestDatabase(Types, People, Leave))
 			{
@@ -63,7 +63,7 @@ namespace PlanCapacitacion.Tests
 		[InlineData("06/07/2026", "17/07/2026", "17/07/2026", "reintegro debe ser posterior")]
 		[InlineData("02/03/2026", "06/03/2026", "09/03/2026", "período ya liquidado")]
 		[InlineData("31/02/2026", "06/03/2026", "09/03/2026", "no es una fecha válida")]
-		public void Dates_outside_the_rules_are_refused(string ini, string fin, string rein, string message)
+		public void DatesOutsideTheRulesAreRefused(string ini, string fin, string rein, string message)
 		{
 			using (var db = new TestDatabase(Types, People, Leave))
 			{
@@ -75,7 +75,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void A_type_the_supervisor_may_not_manage_is_refused()
+		public void ATypeTheSupervisorMayNotManageIsRefused()
 		{
 			using (var db = new TestDatabase(Types, People, Leave))
 			{
@@ -86,7 +86,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void Formaceptacion_fills_the_model_and_sends_it_back_as_an_attachment()
+		public void FormaceptacionFillsTheModelAndSendsItBackAsAnAttachment()
 		{
 			using (new TestDatabase(Types, People, Leave))
 			{
@@ -102,7 +102,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void Formaceptacion_refuses_a_model_of_another_kind()
+		public void FormaceptacionRefusesAModelOfAnotherKind()
 		{
 			using (new TestDatabase(Types, People, Leave))
 			{
@@ -131,7 +131,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void Import_creates_and_updates_the_year_rows_and_reports_the_skipped_ones()
+		public void ImportCreatesAndUpdatesTheYearRowsAndReportsTheSkippedOnes()
 		{
 			using (var db = new TestDatabase(Types, People, Leave, "INSERT INTO FuncAlta (FunId, FunAL) VALUES (101, 0), (102, 0)"))
 			{

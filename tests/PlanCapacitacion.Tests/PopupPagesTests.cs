@@ -19,7 +19,7 @@ namespace PlanCapacitacion.Tests
 			"INSERT INTO FunAtrVa (FunId, FunAId, FunAL, FunAValor) VALUES (101,5,0,'VENTAS'),(102,5,0,'VENTAS'),(103,5,0,'COMPRAS'),(101,6,0,'OTRO');";
 
 		[Fact]
-		public void Confirm_returns_the_answer_to_the_opener()
+		public void ConfirmReturnsTheAnswerToTheOpener()
 		{
 			Assert.Contains("v=['S']", Run(new confirm(), "", "vTITULO=&vPREGUNTA=x&_EventName=E'SI'."));
 			Assert.Contains("v=['N']", Run(new confirm(), "", "vTITULO=&vPREGUNTA=x&_EventName=E'NO'."));
@@ -29,7 +29,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void ConfirmEliminaLicencia_deletes_the_row_only_on_si()
+		public void ConfirmEliminaLicenciaDeletesTheRowOnlyOnSi()
 		{
 			using (var db = new TestDatabase("INSERT INTO PlanLice (PLiCorrel, TLicId, FunId, FunAL, PLiEstado) VALUES (11,'LA',101,0,'SO'),(12,'LA',101,0,'SO');"))
 			{
@@ -42,7 +42,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void SelFuncionario_lists_active_employees_and_returns_the_chosen_one()
+		public void SelFuncionarioListsActiveEmployeesAndReturnsTheChosenOne()
 		{
 			using (new TestDatabase(Employees))
 			{
@@ -56,7 +56,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void SelFunAtribCod_lists_the_values_of_the_attribute_and_returns_the_chosen_one()
+		public void SelFunAtribCodListsTheValuesOfTheAttributeAndReturnsTheChosenOne()
 		{
 			using (new TestDatabase(Employees))
 			{
@@ -70,7 +70,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void Redireccion_opens_the_link_and_goes_back_to_the_second()
+		public void RedireccionOpensTheLinkAndGoesBackToTheSecond()
 		{
 			string page = Run(new redireccion(), HttpUtility.UrlEncode("aplanlicenciaimpreso.aspx?abc") + ",planlicenciasupervisor.aspx", null);
 			Assert.Contains("href=\"aplanlicenciaimpreso.aspx?abc\"", page);
@@ -78,7 +78,7 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
-		public void APlanLicenciaImpreso_prints_the_rows_of_the_session_with_the_filters()
+		public void APlanLicenciaImpresoPrintsTheRowsOfTheSessionWithTheFilters()
 		{
 			var grid = new GXBaseCollection<SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem>(new GxContext(), "SDTPlanLicenciaGridItem", "GenteAGv2");
 			var row = new SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem();
