@@ -78,22 +78,20 @@ namespace GeneXus.Http
          for (int i = 0; i < ps.Length; i++)
          {
             Type pt = ps[i].ParameterType.IsByRef ? ps[i].ParameterType.GetElementType() : ps[i].ParameterType;
-            args[i] = Convert(i < parms.Length ? parms[i] : "", pt);
+            args[i] = Convert(i < parms.Length ? parms[i] : "", pt, context);
          }
          execute.Invoke(proc, args);
          if (context.WillRedirect())
             context.Redirect(context.wjLoc);
       }
 
-      static object Convert(string s, Type t)
+      static object Convert(string s, Type t, IGxContext context)
       {
          if (t == typeof(string))
             return s;
          if (t == typeof(DateTime))
          {
-            DateTime d;
-            string[] formats = { "yyyy/MM/dd", "yyyyMMdd", "yyyy-MM-dd", "dd/MM/yy", "dd/MM/yyyy" };
-            return DateTime.TryParseExact(s, formats, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out d) ? d : DateTime.MinValue;
+            return context.localUtil.ParseDateParm(s);
          }
          if (t == typeof(bool))
             return s == "true" || s == "1" || s == "S";
