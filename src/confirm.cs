@@ -130,8 +130,8 @@ namespace GeneXus.Programs {
          context.WriteHtmlText( "<p class=\"TextBlock\">") ;
          context.SendWebValue( AV6Pregunta) ;
          context.WriteHtmlTextNl( "</p>") ;
-         context.WriteHtmlTextNl( "<input type=\"button\" name=\"BTNSI\" value=\"Sí\" class=\"BtnEnter\" onclick=\"return gxEvt('E\\'SI\\'.')\"/>") ;
-         context.WriteHtmlTextNl( "<input type=\"button\" name=\"BTNNO\" value=\"No\" class=\"BtnCancel\" onclick=\"return gxEvt('E\\'NO\\'.')\"/>") ;
+         GxWebStd.gx_button_ctrl( context, "BTNSI", "Sí", 1, "BtnEnter", "E'SI'.");
+         GxWebStd.gx_button_ctrl( context, "BTNNO", "No", 1, "BtnCancel", "E'NO'.");
          context.WriteHtmlTextNl( "</div>") ;
       }
 
