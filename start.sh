@@ -15,5 +15,6 @@ fi
 ./stop.sh >/dev/null 2>&1 || true
 nohup fastcgi-mono-server4 /applications=/:"$ROOT/web/" /socket=tcp:127.0.0.1:9123 > run/fastcgi.log 2>&1 &
 echo $! > run/fastcgi.pid
-nginx -p "$ROOT/" -c web/nginx.conf
+# nginx's workers run as this user, so that they can read web/ and write run/ wherever the checkout is
+nginx -p "$ROOT/" -c web/nginx.conf -g "user $(id -un) $(id -gn);"
 echo "http://127.0.0.1:8080/login.aspx"
