@@ -85,6 +85,10 @@ namespace GeneXus.Programs {
                                        string sHtmlTag )
       {
          string sStyleString = sStyle;
+         if ( ! String.IsNullOrEmpty(sStyleString) && ! sStyleString.TrimEnd().EndsWith(";") )
+         {
+            sStyleString = sStyleString + ";";
+         }
          if ( nVisible == 0 )
          {
             sStyleString = sStyleString + "display:none;";

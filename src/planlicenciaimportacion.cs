@@ -96,6 +96,7 @@ namespace GeneXus.Programs {
          if ( AV14Excel.ErrCode != 0 )
          {
             GX_msglist.addItem(AV14Excel.ErrDescription);
+            System.IO.File.Delete( AV13Ruta);
             return  ;
          }
          AV15Fila = 2;

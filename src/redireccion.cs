@@ -46,8 +46,19 @@ namespace GeneXus.Programs {
 
       protected void PA1F2( )
       {
-         AV5Link = GetNextPar( );
-         AV6Link1 = GetNextPar( );
+         AV5Link = LinkLocal( GetNextPar( ));
+         AV6Link1 = LinkLocal( GetNextPar( ));
+      }
+
+      protected string LinkLocal( string sLink )
+      {
+         /* Only a page of this site's folder (no scheme, host or path); any other link goes back to the panel */
+         string sPage = StringUtil.RTrim( sLink).Split('?')[0] ;
+         if ( String.IsNullOrEmpty( sPage) || ( sPage.IndexOfAny( new char[] {':', '/', '\\'}) >= 0 ) )
+         {
+            return "planlicenciasupervisor.aspx" ;
+         }
+         return sLink ;
       }
 
       protected void START1F2( )

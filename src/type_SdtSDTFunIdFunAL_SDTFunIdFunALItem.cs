@@ -74,6 +74,19 @@ namespace GeneXus.Programs {
 
       }
 
+      [  XmlElement( ElementName = "CantDias"   )]
+      public short gxTpr_Cantdias
+      {
+         get {
+            return gxTv_SdtSDTFunIdFunAL_SDTFunIdFunALItem_Cantdias ;
+         }
+
+         set {
+            gxTv_SdtSDTFunIdFunAL_SDTFunIdFunALItem_Cantdias = value;
+         }
+
+      }
+
       public void initialize( )
       {
          gxTv_SdtSDTFunIdFunAL_SDTFunIdFunALItem_Funapenom = "";
@@ -85,6 +98,7 @@ namespace GeneXus.Programs {
       protected short gxTv_SdtSDTFunIdFunAL_SDTFunIdFunALItem_Funal ;
       protected string gxTv_SdtSDTFunIdFunAL_SDTFunIdFunALItem_Funapenom ;
       protected string gxTv_SdtSDTFunIdFunAL_SDTFunIdFunALItem_Calferdsc ;
+      protected short gxTv_SdtSDTFunIdFunAL_SDTFunIdFunALItem_Cantdias ;
    }
 
 }

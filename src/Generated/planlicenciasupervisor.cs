@@ -285,7 +285,7 @@ namespace GeneXus.Programs {
                      if ( StringUtil.StrCmp(A1310TLicTipo, "LA") == 0 )
                      {
                         GXt_int6 = 0;
-                        new pcalclicencia(context ).execute(  AV15FunId,  AV6DiLId,  AV89FunDiasTra,  AV93FunHrsDiar,  AV14FunFecRecono,  AV13FunFecBaja,  AV96FunMenJor,  AV36FecCalculo,  0.00m,  1,  AV77FechaCierre, out  AV79GozAntGen, out  AV80GozAntGoz, out  AV81GozAntNog, out  AV82LiqAntGen, out  AV83LiqAntLiq, out  AV84LiqAntNol, out  AV85GozCorGen, out  AV86LiqCorGen, out  AV87DiasTraAnt, out  AV88DiasTraCor, out  GXt_int6) ;
+                        new pcalclicencia(context ).execute(  AV15FunId,  AV6DiLId,  AV89FunDiasTra,  AV93FunHrsDiar,  AV14FunFecRecono,  AV13FunFecBaja,  AV96FunMenJor,  AV36FecCalculo,  0.00m,  1,  AV77FechaCierre, out  AV79GozAntGen, out  AV80GozAntGoz, out  AV81GozAntNog, out  AV82LiqAntGen, out  AV83LiqAntLiq, out  AV84LiqAntNol, out  AV85GozCorGen, out  AV86LiqCorGen, out  AV87DiasTraAnt, out  AV88DiasTraCor, ref  GXt_int6) ;
                         GXt_decimal7 = AV32DiasAnt;
                         GXt_decimal8 = 1.00m;
                         new predond(context ).execute( ref  AV82LiqAntGen, ref  GXt_decimal8, ref  AV92RedondeoModo, ref  GXt_decimal7) ;

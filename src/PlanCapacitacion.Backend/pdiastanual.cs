@@ -91,7 +91,7 @@ namespace GeneXus.Programs
             AV13Resultado = 0 ;
             if ( DateTimeUtil.ResetTime( AV8FechaInicio ) <= DateTimeUtil.ResetTime( AV9FechaFin ) )
             {
-               if ( ( DateTimeUtil.Month( AV9FechaFin) == DateTimeUtil.Month( AV8FechaInicio) ) )
+               if ( ( DateTimeUtil.Year( AV9FechaFin) == DateTimeUtil.Year( AV8FechaInicio) ) && ( DateTimeUtil.Month( AV9FechaFin) == DateTimeUtil.Month( AV8FechaInicio) ) )
                {
                   AV12Meses = 0;
                   if ( ( DateTimeUtil.Day( AV8FechaInicio) == 1 ) && ( DateTimeUtil.Day( AV9FechaFin) == DateTimeUtil.Day( DateTimeUtil.DateEndOfMonth( AV9FechaFin)) ) )
@@ -106,7 +106,7 @@ namespace GeneXus.Programs
                }
                else
                {
-                  AV12Meses = (short)(DateTimeUtil.Month( AV9FechaFin)-DateTimeUtil.Month( AV8FechaInicio)-1);
+                  AV12Meses = (short)((DateTimeUtil.Year( AV9FechaFin)-DateTimeUtil.Year( AV8FechaInicio))*12+DateTimeUtil.Month( AV9FechaFin)-DateTimeUtil.Month( AV8FechaInicio)-1);
                   if ( DateTimeUtil.Day( AV8FechaInicio) == 1 )
                   {
                      AV12Meses = (short)(AV12Meses+1);

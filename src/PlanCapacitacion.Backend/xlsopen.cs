@@ -86,7 +86,7 @@ namespace GeneXus.Programs
             objxlsopen.context.SetSubmitInitialConfig(context);
             objxlsopen.initialize();
             System.Threading.ThreadPool.QueueUserWorkItem(GeneXus.Procedure.GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objxlsopen);
-            aP0_ExcelDocument=this.AV8ExcelDocument;
+            aP0_ExcelDocument=objxlsopen.AV8ExcelDocument;
             aP2_row=this.AV14row;
             aP3_col=this.AV11col;
             aP4_retN=this.AV12retN;

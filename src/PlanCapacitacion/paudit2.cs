@@ -100,9 +100,9 @@ namespace GeneXus.Programs {
          objpaudit2.context.SetSubmitInitialConfig(context);
          objpaudit2.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),(Object)(objpaudit2));
-         aP0_TarCodigo=this.AV13TarCodigo;
-         aP1_FunId=this.AV18FunId;
-         aP2_Linea=this.AV11Linea;
+         aP0_TarCodigo=objpaudit2.AV13TarCodigo;
+         aP1_FunId=objpaudit2.AV18FunId;
+         aP2_Linea=objpaudit2.AV11Linea;
       }
 
       private void executePrivateCatch( Object stateInfo )

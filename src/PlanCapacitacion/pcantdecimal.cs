@@ -54,9 +54,9 @@ namespace GeneXus.Programs {
          objpcantdecimal.context.SetSubmitInitialConfig(context);
          objpcantdecimal.initialize();
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objpcantdecimal);
-         aP0_cantEnt=this.AV8cantEnt;
-         aP1_ConFracc=this.AV10ConFracc;
-         aP2_cantSal=this.AV9cantSal;
+         aP0_cantEnt=objpcantdecimal.AV8cantEnt;
+         aP1_ConFracc=objpcantdecimal.AV10ConFracc;
+         aP2_cantSal=objpcantdecimal.AV9cantSal;
       }
 
       private void executePrivateCatch( Object stateInfo )

@@ -58,6 +58,7 @@ namespace GeneXus.Programs {
                   if ( ( AV105SDTFunIdFunALItem.gxTpr_Funid == A81FunId ) && ( AV105SDTFunIdFunALItem.gxTpr_Funal == A82FunAL ) )
                   {
                      AV28cantDias = (short)(AV28cantDias+A1301PLiDias);
+                     AV105SDTFunIdFunALItem.gxTpr_Cantdias = (short)(AV105SDTFunIdFunALItem.gxTpr_Cantdias+A1301PLiDias);
                      AssignAttri("", false, "AV28cantDias", StringUtil.LTrimStr( (decimal)(AV28cantDias), 4, 0));
                      GxWebStd.gx_hidden_field( context, "gxhash_vCANTDIAS", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV28cantDias), "ZZZ9"), context));
                   }
@@ -169,7 +170,7 @@ namespace GeneXus.Programs {
                      AssignAttri("", false, "AV94totalDias", StringUtil.LTrimStr( (decimal)(AV94totalDias), 4, 0));
                      GxWebStd.gx_hidden_field( context, "gxhash_vTOTALDIAS", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV94totalDias), "ZZZ9"), context));
                   }
-                  if ( ( ! AV29conDiasPendientes || ( AV28cantDias != AV94totalDias ) ) && ( ( DateTime.MinValue < A1302PLiFecInic ) || ( AV21anio > AV23anioCerrado ) ) )
+                  if ( ( ! AV29conDiasPendientes || ( AV105SDTFunIdFunALItem.gxTpr_Cantdias != AV94totalDias ) ) && ( ( DateTime.MinValue < A1302PLiFecInic ) || ( AV21anio > AV23anioCerrado ) ) )
                   {
                      AV59SDTPlanLicenciaGridItem = new SdtSDTPlanLicenciaGrid_SDTPlanLicenciaGridItem(context);
                      AV59SDTPlanLicenciaGridItem.gxTpr_Funapenom = AV105SDTFunIdFunALItem.gxTpr_Funapenom;

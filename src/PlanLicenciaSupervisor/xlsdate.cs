@@ -63,9 +63,9 @@ namespace GeneXus.Programs {
          objxlsdate.context.SetSubmitInitialConfig(context);
          objxlsdate.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objxlsdate);
-         aP0_ExcelDocument=this.AV8ExcelDocument;
-         aP1_row=this.AV13row;
-         aP2_col=this.AV9col;
+         aP0_ExcelDocument=objxlsdate.AV8ExcelDocument;
+         aP1_row=objxlsdate.AV13row;
+         aP2_col=objxlsdate.AV9col;
       }
 
       private void executePrivateCatch( object stateInfo )
@@ -182,7 +182,7 @@ namespace GeneXus.Programs {
          objpdownload.context.SetSubmitInitialConfig(context);
          objpdownload.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objpdownload);
-         aP0_NomArch=this.AV2NomArch;
+         aP0_NomArch=objpdownload.AV2NomArch;
       }
 
       private void executePrivateCatch( object stateInfo )
@@ -751,9 +751,9 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         if ( DateTimeUtil.Month( AV10FecIni) != DateTimeUtil.Month( AV9FecFin) )
+         if ( ( DateTimeUtil.Year( AV10FecIni) != DateTimeUtil.Year( AV9FecFin) ) || ( DateTimeUtil.Month( AV10FecIni) != DateTimeUtil.Month( AV9FecFin) ) )
          {
-            AV11MesesTrab = (short)(DateTimeUtil.Month( AV9FecFin)-DateTimeUtil.Month( AV10FecIni)-1);
+            AV11MesesTrab = (short)((DateTimeUtil.Year( AV9FecFin)-DateTimeUtil.Year( AV10FecIni))*12+DateTimeUtil.Month( AV9FecFin)-DateTimeUtil.Month( AV10FecIni)-1);
             if ( DateTimeUtil.Day( AV10FecIni) == 1 )
             {
                AV11MesesTrab = (short)(AV11MesesTrab+1);
@@ -873,10 +873,10 @@ namespace GeneXus.Programs {
          objpredond.context.SetSubmitInitialConfig(context);
          objpredond.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objpredond);
-         aP0_importe=this.AV8importe;
-         aP1_base=this.AV10base;
-         aP2_redondeo=this.AV11redondeo;
-         aP3_importeRed=this.AV9importeRed;
+         aP0_importe=objpredond.AV8importe;
+         aP1_base=objpredond.AV10base;
+         aP2_redondeo=objpredond.AV11redondeo;
+         aP3_importeRed=objpredond.AV9importeRed;
       }
 
       private void executePrivateCatch( object stateInfo )

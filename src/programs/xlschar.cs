@@ -69,9 +69,9 @@ namespace GeneXus.Programs {
          objxlschar.context.SetSubmitInitialConfig(context);
          objxlschar.initialize();
          ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objxlschar);
-         aP0_ExcelDocument=this.AV8ExcelDocument;
-         aP1_row=this.AV12row;
-         aP2_col=this.AV9col;
+         aP0_ExcelDocument=objxlschar.AV8ExcelDocument;
+         aP1_row=objxlschar.AV12row;
+         aP2_col=objxlschar.AV9col;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -44,6 +44,13 @@ namespace PlanCapacitacion.Tests
          new pmestrabajados(context).execute(new DateTime(2024, 2, 5), new DateTime(2024, 2, 10), out meses, out dias);
          Assert.Equal((short)0, meses);
          Assert.Equal((short)6, dias);
+         // across the new year, and from a month to the same month of the next year
+         new pmestrabajados(context).execute(new DateTime(2024, 11, 15), new DateTime(2025, 2, 28), out meses, out dias);
+         Assert.Equal((short)3, meses);
+         Assert.Equal((short)16, dias);
+         new pmestrabajados(context).execute(new DateTime(2024, 3, 1), new DateTime(2025, 3, 31), out meses, out dias);
+         Assert.Equal((short)13, meses);
+         Assert.Equal((short)0, dias);
       }
 
       [Fact]
@@ -57,6 +64,11 @@ namespace PlanCapacitacion.Tests
          Assert.Equal(5.14m, result);
          new pdiastanual(context).execute(new DateTime(2024, 3, 31), new DateTime(2024, 1, 15), 24, out result);
          Assert.Equal(0m, result);
+         // 4 months across the new year, 13 months from March to March of the next year
+         new pdiastanual(context).execute(new DateTime(2024, 11, 1), new DateTime(2025, 2, 28), 12, out result);
+         Assert.Equal(4m, result);
+         new pdiastanual(context).execute(new DateTime(2024, 3, 1), new DateTime(2025, 3, 31), 12, out result);
+         Assert.Equal(13m, result);
       }
 
       [Fact]

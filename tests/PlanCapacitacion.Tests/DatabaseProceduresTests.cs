@@ -55,6 +55,13 @@ namespace PlanCapacitacion.Tests
 				Assert.Equal(new DateTime(2026, 3, 31), new pparlf().executeUdp(ref tabla, ref param, ref indice));
 				param = "OTRO";
 				Assert.Equal(DateTime.MinValue, new pparlf().executeUdp(ref tabla, ref param, ref indice));
+				// submitted, it reads in the background and leaves the caller's arguments as they were
+				DateTime fecha = new DateTime(2020, 1, 1);
+				new pparlf().executeSubmit(ref tabla, ref param, ref indice, ref fecha);
+				Assert.Equal("PLANLICE", tabla);
+				Assert.Equal("OTRO", param);
+				Assert.Equal(new DateTime(2020, 1, 1), fecha);
+				System.Threading.Thread.Sleep(1000);
 			}
 		}
 
@@ -101,6 +108,15 @@ namespace PlanCapacitacion.Tests
 				Assert.Equal(0, lista.Count);
 				new funidessupervisor().execute(100, "CO", out es, out lista);
 				Assert.Equal("N", es);
+			}
+			// MARCAS takes every supervised group: the supervisor comes first, once
+			using (new TestDatabase(Parametros, Funcionarios, Grupos, "INSERT INTO Parametr VALUES ('MARCAS','FunAId',0,5,NULL); INSERT INTO Supervi1 VALUES (100,5,'COMPRAS')"))
+			{
+				string es;
+				GXBaseCollection<SdtSDTFuncSupervisados_SDTFuncSupervisadosItem> lista;
+				new funidessupervisor().execute(100, "MA", out es, out lista);
+				Assert.Equal("S", es);
+				Assert.Equal(new[] { 100, 107, 101, 102 }, lista.Select(i => i.gxTpr_Funid).ToArray());
 			}
 		}
 
@@ -234,18 +250,25 @@ namespace PlanCapacitacion.Tests
 				"INSERT INTO TipoLiq VALUES ('M','N',0), ('X','N',1); INSERT INTO HisLiq VALUES (1,'M'), (2,'M'), (3,'X');"
 				+ "INSERT INTO HisConc VALUES (1,1,1,1,0,0,0,0,0), (2,1,0,0,0,0,1,1,0);"
 				+ "INSERT INTO HisPlan VALUES (101,1,'2025-06-30 00:00:00','M'), (101,2,'2026-02-28 00:00:00','M'), (101,3,'2026-03-31 00:00:00','X');"
-				+ "INSERT INTO HisMov VALUES (101,1,1,1,300), (101,2,1,1,20), (101,2,2,2,10), (101,3,1,2,5)"))
+				+ "INSERT INTO HisMov VALUES (101,1,1,1,300), (101,2,1,1,20), (101,2,2,2,10), (101,3,1,2,5);"
+				+ "INSERT INTO Concepto VALUES (1,1,1,0); INSERT INTO LiqCurso VALUES (1,1,1,'M',25)"))
 			{
 				decimal gozAntGen, gozAntGoz, gozAntNog, liqAntGen, liqAntLiq, liqAntNol, gozCorGen, liqCorGen, diasTraAnt, diasTraCor;
-				short enCurso;
+				short enCurso = 0;
 				new pcalclicencia().execute(101, 1, 300, 8, new DateTime(2015, 1, 1), DateTime.MinValue, "M", new DateTime(2026, 3, 31), 0, 0, DateTime.MinValue,
-					out gozAntGen, out gozAntGoz, out gozAntNog, out liqAntGen, out liqAntLiq, out liqAntNol, out gozCorGen, out liqCorGen, out diasTraAnt, out diasTraCor, out enCurso);
+					out gozAntGen, out gozAntGoz, out gozAntNog, out liqAntGen, out liqAntLiq, out liqAntNol, out gozCorGen, out liqCorGen, out diasTraAnt, out diasTraCor, ref enCurso);
 				Assert.Equal(300m, diasTraAnt);
 				Assert.Equal(20m, diasTraCor);
 				Assert.Equal(22m, gozAntGen);
 				Assert.Equal(10m, gozAntGoz);
 				Assert.Equal(12m, gozAntNog);
 				Assert.Equal(22m, liqAntGen);
+				// with the liquidation in progress: its worked days count in the current year
+				enCurso = 1;
+				new pcalclicencia().execute(101, 1, 300, 8, new DateTime(2015, 1, 1), DateTime.MinValue, "M", new DateTime(2026, 3, 31), 0, 0, DateTime.MinValue,
+					out gozAntGen, out gozAntGoz, out gozAntNog, out liqAntGen, out liqAntLiq, out liqAntNol, out gozCorGen, out liqCorGen, out diasTraAnt, out diasTraCor, ref enCurso);
+				Assert.Equal(45m, diasTraCor);
+				Assert.Equal(1, enCurso);
 			}
 		}
 
@@ -284,6 +307,14 @@ namespace PlanCapacitacion.Tests
 			new beforeconnectnet(context).execute(ref ds);
 			Assert.Equal("Error: No existe el archivo gente.ini o no se puede acceder.", context.GX_msglist.getItemText(1));
 			Assert.Equal("Database=gente.db;Server=;", ds.Connection.Data);
+			// submitted, it sets the caller's data store in the background
+			var submitted = new GxDataStore("Default");
+			var store = submitted;
+			new beforeconnectnet(context).executeSubmit(ref submitted);
+			Assert.Same(store, submitted);
+			for (int i = 0; i < 100 && submitted.Connection.Data != "Database=gente.db;Server=;"; i++)
+				System.Threading.Thread.Sleep(50);
+			Assert.Equal("Database=gente.db;Server=;", submitted.Connection.Data);
 		}
 
 		[Fact]

@@ -96,6 +96,33 @@ namespace PlanCapacitacion.Tests
 			File.Delete(file);
 		}
 
+		// Submitted, the cell is written and the workbook saved in the background: the caller keeps its document
+		[Fact]
+		public void SubmittedCellAndSaveKeepTheCallersDocument()
+		{
+			var context = new GxContext();
+			var document = new GeneXus.Office.ExcelDocumentI();
+			string file = Path.Combine(TempStorage(context), "submit-" + Guid.NewGuid().ToString("N") + ".xlsx");
+			int row, col;
+			short retN;
+			string retMsg;
+			new xlsopen(context).execute(ref document, file, out row, out col, out retN, out retMsg);
+			var opened = document;
+
+			new xlschar(context).executeSubmit(ref document, ref row, ref col, 1, "", "Nº funcionario");
+			Assert.Same(opened, document);
+			for (int i = 0; i < 100 && document.get_Cells(1, 1, 1, 1).Text != "Nº funcionario"; i++)
+				System.Threading.Thread.Sleep(50);
+			new xlssave(context).executeSubmit(ref document, out retN, out retMsg);
+			Assert.Same(opened, document);
+			for (int i = 0; i < 100 && !File.Exists(file); i++)
+				System.Threading.Thread.Sleep(50);
+			System.Threading.Thread.Sleep(200);
+			using (var package = new ExcelPackage(new FileInfo(file)))
+				Assert.Equal("Nº funcionario", package.Workbook.Worksheets[1].Cells[1, 1].Text);
+			File.Delete(file);
+		}
+
 		[Fact]
 		public void XlsOpenOnABadPathGivesErrorCodeAndMessage()
 		{

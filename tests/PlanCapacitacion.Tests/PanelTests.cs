@@ -124,6 +124,18 @@ namespace PlanCapacitacion.Tests
 		}
 
 		[Fact]
+		public void ConDiasPendientesKeepsTheEmployeesWhoseOwnDaysDifferFromTheTotal()
+		{
+			db.Execute("UPDATE PlanLice SET PLiDias = 3 WHERE PLiCorrel = 23");
+			string html = Event(SignIn(100), "E'RENOVAR'.", f => { f["vTLICIDF"] = "EST"; f["vCONDIASPENDIENTES"] = "true"; });
+			// 102 planned 3 of 5 days, 101, 103 and 105 none (no dates); 104 and 106 all 5
+			Assert.Equal(4, Rows(html));
+			Assert.Contains(">RODRIGUEZ, MARIA<", html);
+			Assert.Contains(">GOMEZ, LUIS<", html);
+			Assert.DoesNotContain(">LOPEZ, CARLA<", html);
+		}
+
+		[Fact]
 		public void ConfirmingASolicitedLeaveAsksAndThenConfirmsIt()
 		{
 			string one = Event(SignIn(100), "E'RENOVAR'.", f => f["vFUNIDF"] = "101");

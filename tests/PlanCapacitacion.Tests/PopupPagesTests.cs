@@ -75,6 +75,11 @@ namespace PlanCapacitacion.Tests
 			string page = Run(new redireccion(), HttpUtility.UrlEncode("aplanlicenciaimpreso.aspx?abc") + ",planlicenciasupervisor.aspx", null);
 			Assert.Contains("href=\"aplanlicenciaimpreso.aspx?abc\"", page);
 			Assert.Contains("href=\"planlicenciasupervisor.aspx\"", page);
+			// a link out of the site goes back to the panel instead
+			string other = Run(new redireccion(), HttpUtility.UrlEncode("https://example.com/") + "," + HttpUtility.UrlEncode("javascript:alert(1)"), null);
+			Assert.DoesNotContain("example.com", other);
+			Assert.DoesNotContain("javascript:alert", other);
+			Assert.Contains("href=\"planlicenciasupervisor.aspx\">Volver", other);
 		}
 
 		[Fact]

@@ -49,7 +49,7 @@ namespace GeneXus.Programs {
                            out decimal aP18_LiqCorGen ,
                            out decimal aP19_DiasTraAnt ,
                            out decimal aP20_DiasTraCor ,
-                           out short aP21_IncLiqEnCurso )
+                           ref short aP21_IncLiqEnCurso )
       {
          this.AV15FunId = aP0_FunId;
          this.AV16FunDiasLic = aP1_FunDiasLic;
@@ -72,7 +72,7 @@ namespace GeneXus.Programs {
          this.AV30LiqCorGen = 0 ;
          this.AV31DiasTraAnt = 0 ;
          this.AV32DiasTraCor = 0 ;
-         this.AV36IncLiqEnCurso = 0 ;
+         this.AV36IncLiqEnCurso = aP21_IncLiqEnCurso;
          initialize();
          executePrivate();
          aP11_GozAntGen=this.AV23GozAntGen;
@@ -110,7 +110,7 @@ namespace GeneXus.Programs {
                                out decimal aP19_DiasTraAnt ,
                                out decimal aP20_DiasTraCor )
       {
-         execute(aP0_FunId, aP1_FunDiasLic, aP2_FunDiasTra, aP3_FunHrsDiar, aP4_FunFecReco, aP5_FunFecBaja, aP6_FunMenJor, aP7_FecCalculo, aP8_CfRedLicen, aP9_modoLiqAntGen, aP10_FechaUltLiq, out aP11_GozAntGen, out aP12_GozAntGoz, out aP13_GozAntNog, out aP14_LiqAntGen, out aP15_LiqAntLiq, out aP16_LiqAntNol, out aP17_GozCorGen, out aP18_LiqCorGen, out aP19_DiasTraAnt, out aP20_DiasTraCor, out aP21_IncLiqEnCurso);
+         execute(aP0_FunId, aP1_FunDiasLic, aP2_FunDiasTra, aP3_FunHrsDiar, aP4_FunFecReco, aP5_FunFecBaja, aP6_FunMenJor, aP7_FecCalculo, aP8_CfRedLicen, aP9_modoLiqAntGen, aP10_FechaUltLiq, out aP11_GozAntGen, out aP12_GozAntGoz, out aP13_GozAntNog, out aP14_LiqAntGen, out aP15_LiqAntLiq, out aP16_LiqAntNol, out aP17_GozCorGen, out aP18_LiqCorGen, out aP19_DiasTraAnt, out aP20_DiasTraCor, ref aP21_IncLiqEnCurso);
          return AV36IncLiqEnCurso ;
       }
 
@@ -135,7 +135,7 @@ namespace GeneXus.Programs {
                                  out decimal aP18_LiqCorGen ,
                                  out decimal aP19_DiasTraAnt ,
                                  out decimal aP20_DiasTraCor ,
-                                 out short aP21_IncLiqEnCurso )
+                                 ref short aP21_IncLiqEnCurso )
       {
          pcalclicencia objpcalclicencia;
          objpcalclicencia = new pcalclicencia();
@@ -160,7 +160,7 @@ namespace GeneXus.Programs {
          objpcalclicencia.AV30LiqCorGen = 0 ;
          objpcalclicencia.AV31DiasTraAnt = 0 ;
          objpcalclicencia.AV32DiasTraCor = 0 ;
-         objpcalclicencia.AV36IncLiqEnCurso = 0 ;
+         objpcalclicencia.AV36IncLiqEnCurso = aP21_IncLiqEnCurso;
          objpcalclicencia.context.SetSubmitInitialConfig(context);
          objpcalclicencia.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem( PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )),objpcalclicencia);
@@ -174,7 +174,7 @@ namespace GeneXus.Programs {
          aP18_LiqCorGen=this.AV30LiqCorGen;
          aP19_DiasTraAnt=this.AV31DiasTraAnt;
          aP20_DiasTraCor=this.AV32DiasTraCor;
-         aP21_IncLiqEnCurso=this.AV36IncLiqEnCurso;
+         aP21_IncLiqEnCurso=objpcalclicencia.AV36IncLiqEnCurso;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -128,13 +128,13 @@ namespace GeneXus.Programs {
 			objpcalcdiaslicencia.context.SetSubmitInitialConfig(context);
 			objpcalcdiaslicencia.initialize();
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objpcalcdiaslicencia);
-			aP0_DiLId=this.AV9DiLId;
-			aP1_FunFecReco=this.AV10FunFecReco;
-			aP2_FunFecBaja=this.AV11FunFecBaja;
-			aP5_FecCalculo=this.AV12FecCalculo;
-			aP6_CfRedLicen=this.AV8CfRedLicen;
-			aP9_DiasAnteri=this.AV13DiasAnteri;
-			aP10_DiasCorrie=this.AV14DiasCorrie;
+			aP0_DiLId=objpcalcdiaslicencia.AV9DiLId;
+			aP1_FunFecReco=objpcalcdiaslicencia.AV10FunFecReco;
+			aP2_FunFecBaja=objpcalcdiaslicencia.AV11FunFecBaja;
+			aP5_FecCalculo=objpcalcdiaslicencia.AV12FecCalculo;
+			aP6_CfRedLicen=objpcalcdiaslicencia.AV8CfRedLicen;
+			aP9_DiasAnteri=objpcalcdiaslicencia.AV13DiasAnteri;
+			aP10_DiasCorrie=objpcalcdiaslicencia.AV14DiasCorrie;
 			aP11_DiasLicBase=this.AV25DiasLicBase;
 			aP12_DiasAntigCor=this.AV24DiasAntigCor;
 			aP13_DiasAntigAnt=this.AV23DiasAntigAnt;
@@ -264,6 +264,8 @@ namespace GeneXus.Programs {
 				{
 					Gx_msg = "Falta cargar tabla de días de licencia (código=" + StringUtil.Str( (decimal)(AV9DiLId), 2, 0) + ", años=" + StringUtil.Str( (decimal)(AV20antig), 4, 0);
 					GX_msglist.addItem(Gx_msg);
+					AV16DiasAux = 0 ;
+					AV27DiasAntig = 0 ;
 				}
 				AV21FecIni = context.localUtil.YMDToD( AV15CalculAnio, 1, 1);
 				if ( DateTimeUtil.ResetTime(AV10FunFecReco) > DateTimeUtil.ResetTime( AV21FecIni ) )

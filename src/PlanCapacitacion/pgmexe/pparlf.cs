@@ -68,10 +68,10 @@ namespace GeneXus.Programs {
          objpparlf.context.SetSubmitInitialConfig(context);
          objpparlf.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), (object)(objpparlf));
-         aP0_ParTabla=this.A309ParTabla;
-         aP1_ParParamet=this.A310ParParamet;
-         aP2_ParIndice=this.A311ParIndice;
-         aP3_ParValFec=this.AV8ParValFec;
+         aP0_ParTabla=objpparlf.A309ParTabla;
+         aP1_ParParamet=objpparlf.A310ParParamet;
+         aP2_ParIndice=objpparlf.A311ParIndice;
+         aP3_ParValFec=objpparlf.AV8ParValFec;
       }
 
       private void executePrivateCatch( Object stateInfo )

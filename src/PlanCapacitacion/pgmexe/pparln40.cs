@@ -68,10 +68,10 @@ namespace GeneXus.Programs {
          objpparln40.context.SetSubmitInitialConfig(context);
          objpparln40.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), (object)(objpparln40));
-         aP0_ParTabla=this.A309ParTabla;
-         aP1_ParParamet=this.A310ParParamet;
-         aP2_ParIndice=this.A311ParIndice;
-         aP3_ParValNum4=this.AV8ParValNum4;
+         aP0_ParTabla=objpparln40.A309ParTabla;
+         aP1_ParParamet=objpparln40.A310ParParamet;
+         aP2_ParIndice=objpparln40.A311ParIndice;
+         aP3_ParValNum4=objpparln40.AV8ParValNum4;
       }
 
       private void executePrivateCatch( Object stateInfo )

@@ -257,6 +257,12 @@ namespace GeneXus.Programs {
 				AV19GXV1 = (int)(AV19GXV1+1);
 			}
 			new xlssave(context ).execute( ref  AV16Exceldocument, out  AV14retN, out  AV9retMsg) ;
+			if ( AV14retN != 0 )
+			{
+				GX_msglist.addItem(AV9retMsg);
+				this.cleanup();
+				if (true) return;
+			}
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 			{
 				gxcookieaux = (short)(context.SetCookie( "GX_SESSION_ID", Encrypt64( GeneXus.Encryption.Crypto.GetEncryptionKey( ), GeneXus.Encryption.Crypto.GetServerKey( )), "", DateTime.MinValue, "", (int)(context.GetHttpSecure( ))));

@@ -55,7 +55,7 @@ namespace GeneXus.Programs {
 			objxlssave.context.SetSubmitInitialConfig(context);
 			objxlssave.initialize();
 			ThreadPool.QueueUserWorkItem( PropagateCulture(new WaitCallback( executePrivateCatch )),objxlssave);
-			aP0_ExcelDocument=this.AV8ExcelDocument;
+			aP0_ExcelDocument=objxlssave.AV8ExcelDocument;
 			aP1_retN=this.AV10retN;
 			aP2_retMsg=this.AV9retMsg;
 		}

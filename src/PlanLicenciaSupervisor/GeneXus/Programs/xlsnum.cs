@@ -69,9 +69,9 @@ namespace GeneXus.Programs {
          objxlsnum.context.SetSubmitInitialConfig(context);
          objxlsnum.initialize();
          System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback( executePrivateCatch )), objxlsnum);
-         aP0_ExcelDocument=this.AV8ExcelDocument;
-         aP1_row=this.AV13row;
-         aP2_col=this.AV10col;
+         aP0_ExcelDocument=objxlsnum.AV8ExcelDocument;
+         aP1_row=objxlsnum.AV13row;
+         aP2_col=objxlsnum.AV10col;
       }
 
       private void executePrivateCatch( Object stateInfo )
