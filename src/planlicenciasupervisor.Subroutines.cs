@@ -4,7 +4,6 @@ using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Encryption;
-using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
