@@ -17,7 +17,7 @@ namespace GeneXus.Programs {
 	{
 		protected void E233X2( )
 		{
-			/* Gridplanlicencia_Pliincorda_Click Routine */
+			/* 'Eliminar' Routine */
 			AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
 			if ( ( AV114GXV1 > 0 ) && ( AV17SDTPlanLicenciaGrid.Count >= AV114GXV1 ) )
 			{
@@ -68,7 +68,7 @@ namespace GeneXus.Programs {
 
 		protected void E123X2( )
 		{
-			/* 'ElegirFuncionario' Routine */
+			/* 'SelFuncionario' Routine */
 			returnInSub = false;
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 			{
@@ -81,7 +81,7 @@ namespace GeneXus.Programs {
 
 		protected void E133X2( )
 		{
-			/* 'ConfirmaTodos' Routine */
+			/* 'ConfirmarTodos' Routine */
 			returnInSub = false;
 			AV19WebSession.Set("ConfirmaHab", "S");
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
@@ -100,7 +100,7 @@ namespace GeneXus.Programs {
 
 		protected void E243X2( )
 		{
-			/* Gridplanlicencia_Confirmar_Click Routine */
+			/* 'Confirmada' Routine */
 			AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
 			if ( ( AV114GXV1 > 0 ) && ( AV17SDTPlanLicenciaGrid.Count >= AV114GXV1 ) )
 			{
@@ -151,7 +151,7 @@ namespace GeneXus.Programs {
 
 		protected void E253X2( )
 		{
-			/* Gridplanlicencia_Acepta.Click Routine */
+			/* 'FormularioAceptacion' Routine */
 			AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
 			if ( ( AV114GXV1 > 0 ) && ( AV17SDTPlanLicenciaGrid.Count >= AV114GXV1 ) )
 			{
@@ -184,7 +184,7 @@ namespace GeneXus.Programs {
 
 		protected void E143X2( )
 		{
-			/* 'ToExcel' Routine */
+			/* 'ExcelExporta' Routine */
 			AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
 			if ( ( AV114GXV1 > 0 ) && ( AV17SDTPlanLicenciaGrid.Count >= AV114GXV1 ) )
 			{
@@ -199,7 +199,7 @@ namespace GeneXus.Programs {
 
 		protected void E263X2( )
 		{
-			/* 'GeneraPlanificacion' Routine */
+			/* 'ExcelImporta' Routine */
 			returnInSub = false;
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 			{
@@ -215,7 +215,7 @@ namespace GeneXus.Programs {
 
 		protected void E153X2( )
 		{
-			/* 'PrintPlanLicencia' Routine */
+			/* 'Impresion' Routine */
 			AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
 			if ( ( AV114GXV1 > 0 ) && ( AV17SDTPlanLicenciaGrid.Count >= AV114GXV1 ) )
 			{

@@ -77,7 +77,7 @@ namespace GeneXus.Programs {
 
       protected void E163X2( )
       {
-         /* Gridplanlicencia_Linkselection Routine */
+         /* 'BuscaGrupo' Routine */
          returnInSub = false;
          if ( AV7FunAId != 0 )
          {
@@ -93,7 +93,7 @@ namespace GeneXus.Programs {
 
       protected void E173X2( )
       {
-         /* Anio_Isvalid Routine */
+         /* 'Renovar' Routine */
          returnInSub = false;
          AV106cargarGrid = true;
          AssignAttri("", false, "AV106cargarGrid", AV106cargarGrid);

@@ -55,7 +55,7 @@ namespace GeneXus.Programs
             GridplanlicenciaContainer.ClearRows();
          }
          wbStart = 98;
-         /* Execute user event: E193X2 */
+         /* Execute user event: Refresh */
          E193X2 ();
          nGXsfl_98_idx = 1;
          sGXsfl_98_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_98_idx), 4, 0), 4, "0");
@@ -76,7 +76,7 @@ namespace GeneXus.Programs
          if ( ! context.WillRedirect( ) && ( context.nUserReturn != 1 ) )
          {
             SubsflControlProps_982( ) ;
-            /* Execute user event: E273X2 */
+            /* Execute user event: Gridplanlicencia.Load */
             E273X2 ();
             if ( ( GRIDPLANLICENCIA_nCurrentRecord > 0 ) && ( GRIDPLANLICENCIA_nGridOutOfScope == 0 ) && ( nGXsfl_98_idx == 1 ) )
             {
@@ -84,7 +84,7 @@ namespace GeneXus.Programs
                GRIDPLANLICENCIA_nGridOutOfScope = 1;
                /* Reset paging */
                subgridplanlicencia_firstpage();
-               /* Execute user event: E273X2 */
+               /* Execute user event: Gridplanlicencia.Load */
                E273X2 ();
             }
             wbEnd = 98;

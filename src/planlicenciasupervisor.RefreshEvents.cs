@@ -118,7 +118,7 @@ public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionStat
          gx_BV98 = true;
          if ( ( AV21anio != 0 ) && ( AV21anio <= AV25anioHabilitado ) && ( AV25anioHabilitado != 0 ) && (0!=AV7FunAId) )
          {
-            /* Execute user subroutine: 'S152' */
+            /* Execute user subroutine: 'CARGARGRID' */
             S152 ();
             if (returnInSub) return;
          }
@@ -173,7 +173,7 @@ public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionStat
 
    protected void E203X2( )
    {
-      /* Gridplanlicencia_Mostrar_Click Routine */
+      /* 'Ver' Routine */
       AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
       if ( ( AV114GXV1 > 0 ) && ( AV114GXV1 <= AV17SDTPlanLicenciaGrid.Count ) )
       {
@@ -194,7 +194,7 @@ public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionStat
 
    protected void E213X2( )
    {
-      /* Gridplanlicencia_Modificar_Click Routine */
+      /* 'Agregar' Routine */
       AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
       if ( ( AV114GXV1 > 0 ) && ( AV114GXV1 <= AV17SDTPlanLicenciaGrid.Count ) )
       {
@@ -223,7 +223,7 @@ public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionStat
 
    protected void E223X2( )
    {
-      /* Gridplanlicencia_Baja_Click Routine */
+      /* 'Modificar' Routine */
       AV114GXV1 = (int)(nGXsfl_98_idx+GRIDPLANLICENCIA_nFirstRecordOnPage);
       if ( ( AV114GXV1 > 0 ) && ( AV114GXV1 <= AV17SDTPlanLicenciaGrid.Count ) )
       {

@@ -314,7 +314,7 @@ namespace GeneXus.Programs {
 
       protected void E113X2( )
       {
-         /* Enter Routine */
+         /* Tlicidf_Isvalid Routine */
          returnInSub = false;
          S122 ();
          if (returnInSub) return;

@@ -321,7 +321,7 @@ namespace GeneXus.Programs {
 
       protected void S122( )
       {
-         /* 'CONULTARTIPOLICENCIA' Routine */
+         /* 'CONSULTARTIPOLICENCIA' Routine */
          returnInSub = false;
          chkavCondiaspendientes.Visible = 0;
          AssignProp("", false, chkavCondiaspendientes_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(chkavCondiaspendientes.Visible), 5, 0), true);

@@ -110,7 +110,7 @@ namespace GeneXus.Programs {
             AV18TLicTipo = cgiGet( "vTLICTIPO");
             if ( context.nUserReturn != 1 )
             {
-               /* Execute user subroutine: 'CONULTARTIPOLICENCIA' (visibility of "Con días pendientes" for the posted type) */
+               /* Execute user subroutine: 'CONSULTARTIPOLICENCIA' (visibility of "Con días pendientes" for the posted type) */
                S122 ();
             }
             if ( ! context.WillRedirect( ) && ( context.nUserReturn != 1 ) && ! wbErr )
