@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using GeneXus.Application;
-using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 namespace GeneXus.Programs {

@@ -1,7 +1,6 @@
 using System;
 using GeneXus.Application;
 using GeneXus.Http;
-using GeneXus.Utils;
 namespace GeneXus.Programs {
    public class appmasterpage : GXMasterPage
    {

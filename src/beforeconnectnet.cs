@@ -1,8 +1,5 @@
-using GeneXus;
 using GeneXus.Application;
 using System;
-using System.Diagnostics.CodeAnalysis;
-using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 using GeneXus.Data;
 using GeneXus.Data.ADO;
@@ -11,7 +8,6 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Metadata;
-using GeneXus.Office;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.WebControls;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using GeneXus;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Http;

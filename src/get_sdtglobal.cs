@@ -1,9 +1,5 @@
 using System;
-using GeneXus.Data;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Metadata;
 using GeneXus.Procedure;
 using GeneXus.Application;
 using GeneXus.Utils;

@@ -6,7 +6,6 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Programs;
 using GeneXus.Application;
 namespace GeneXus.Programs {
    public class getfunadescripcion : GXProcedure

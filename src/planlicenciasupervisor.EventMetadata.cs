@@ -11,7 +11,6 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Encryption;
-using System.Web.Services;
 namespace GeneXus.Programs
 {
 	public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionState.IRequiresSessionState

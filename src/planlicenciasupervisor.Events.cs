@@ -6,11 +6,8 @@ using GeneXus.Http;
 using GeneXus.Http.Server;
 using GeneXus.Application;
 using System.Web.SessionState;
-using System.Security;
-using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using GeneXus.Encryption ;
-using GeneXus.Programs;
 
 namespace GeneXus.Programs {
 	public partial class planlicenciasupervisor : GXDataArea , System.Web.SessionState.IRequiresSessionState

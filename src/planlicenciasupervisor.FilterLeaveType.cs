@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics.CodeAnalysis;
 using GeneXus;
 using GeneXus.Application;
 using GeneXus.Data;
@@ -13,7 +12,6 @@ using GeneXus.Utils;
 using GeneXus.WebControls;
 using System.Web;
 using System.Web.SessionState;
-using System.Web.Security;
 namespace GeneXus.Programs
 {
 	public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionState.IRequiresSessionState

@@ -1,13 +1,11 @@
 using System;
 using System.Data;
-using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using System.Text;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Data;

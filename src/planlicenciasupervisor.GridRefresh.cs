@@ -8,7 +8,6 @@ using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http.Server;
 using System.Web;
-using System.Web.Security;
 using System.Web.SessionState;
 using System.Web.UI.HtmlControls;
 namespace GeneXus.Programs

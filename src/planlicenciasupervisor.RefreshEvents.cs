@@ -1,8 +1,6 @@
 using System;
-using System.Drawing;
 using System.Web;
 using System.Web.SessionState;
-using System.Web.Security;
 using System.Xml.Serialization;
 using GeneXus;
 using GeneXus.Application;
@@ -12,8 +10,6 @@ using GeneXus.Data.NTier;
 using GeneXus.WebControls;
 using GeneXus.Metadata;
 using GeneXus.Procedure;
-using System.Linq;
-using GeneXus.Programs;
 using GeneXus.Http;
 namespace GeneXus.Programs {
 public partial class planlicenciasupervisor : GXDataArea, System.Web.SessionState.IRequiresSessionState

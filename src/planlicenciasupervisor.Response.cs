@@ -10,7 +10,6 @@ using GeneXus.Utils;
 using GeneXus.Data.NTier.ADO;
 using System.Web;
 using System.Xml.Serialization;
-using System.Linq;
 using System.Web.UI;
 namespace GeneXus.Programs {
    public partial class planlicenciasupervisor : GXDataArea ,System.Web.SessionState.IRequiresSessionState

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Imaging;
 using System.Web;
 using System.Xml.Serialization;
 using System.Web.UI;

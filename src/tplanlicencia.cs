@@ -6,7 +6,6 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Http;
 using GeneXus.Metadata;
-using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs {
    public class tplanlicencia : GXDataArea, System.Web.SessionState.IRequiresSessionState

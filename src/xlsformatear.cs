@@ -1,7 +1,5 @@
-using GeneXus;
 using System;
 using System.Threading;
-using System.Web.UI;
 using System.Xml.Serialization;
 using GeneXus.Application;
 using GeneXus.Data;

@@ -1,6 +1,5 @@
 using GeneXus.Application;
 using GeneXus.Data.NTier;
-using GeneXus.Office;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;
