@@ -95,7 +95,7 @@ namespace GeneXus.Programs {
          objcambiapliestado.AV8PLiEstado = aP3_PLiEstado;
          objcambiapliestado.context.SetSubmitInitialConfig(context);
          objcambiapliestado.initialize();
-         System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),(Object)(objcambiapliestado));
+         System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objcambiapliestado);
       }
 
       private void executePrivateCatch( Object stateInfo )

@@ -54,7 +54,7 @@ namespace GeneXus.Programs {
          objcontrolafeciniciolic.AV8retorno = false ;
          objcontrolafeciniciolic.context.SetSubmitInitialConfig(context);
          objcontrolafeciniciolic.initialize();
-         System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), (object)(objcontrolafeciniciolic));
+         System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objcontrolafeciniciolic);
          aP1_retorno=this.AV8retorno;
       }
 
@@ -90,7 +90,7 @@ namespace GeneXus.Programs {
             GXt_char1 = "PLANLICE";
             GXt_char2 = "FECULTGEN";
             GXt_int3 = 0;
-            if ( ( StringUtil.StrCmp(A1305PLiEstado, "CO") != 0 ) && ( StringUtil.StrCmp(A1342TLicTLId, "") != 0 ) && ( DateTimeUtil.ResetTime( A1302PLiFecInic ) < DateTimeUtil.ResetTime( (DateTime)((DateTime)(new pparlf(context).executeUdp( ref  GXt_char1, ref  GXt_char2, ref  GXt_int3))) ) ) )
+            if ( ( StringUtil.StrCmp(A1305PLiEstado, "CO") != 0 ) && ( StringUtil.StrCmp(A1342TLicTLId, "") != 0 ) && ( DateTimeUtil.ResetTime( A1302PLiFecInic ) < DateTimeUtil.ResetTime( new pparlf(context).executeUdp( ref  GXt_char1, ref  GXt_char2, ref  GXt_int3) ) ) )
             {
                AV8retorno = false ;
             }

@@ -68,7 +68,7 @@ namespace GeneXus.Programs {
          objleegenteini.AV8retN = 0 ;
          objleegenteini.context.SetSubmitInitialConfig(context);
          objleegenteini.initialize();
-         System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),(Object)(objleegenteini));
+         System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objleegenteini);
          aP1_pvalor=this.AV17pvalor;
          aP2_retN=this.AV8retN;
       }

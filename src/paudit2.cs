@@ -98,7 +98,7 @@ namespace GeneXus.Programs {
          objpaudit2.AV11Linea = aP2_Linea;
          objpaudit2.context.SetSubmitInitialConfig(context);
          objpaudit2.initialize();
-         System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),(Object)(objpaudit2));
+         System.Threading.ThreadPool.QueueUserWorkItem(PropagateCulture(new WaitCallback(executePrivateCatch)),objpaudit2);
          aP0_TarCodigo=objpaudit2.AV13TarCodigo;
          aP1_FunId=objpaudit2.AV18FunId;
          aP2_Linea=objpaudit2.AV11Linea;

@@ -67,7 +67,7 @@ namespace GeneXus.Programs {
          objpparlf.AV8ParValFec = aP3_ParValFec;
          objpparlf.context.SetSubmitInitialConfig(context);
          objpparlf.initialize();
-         System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), (object)(objpparlf));
+         System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objpparlf);
          aP0_ParTabla=objpparlf.A309ParTabla;
          aP1_ParParamet=objpparlf.A310ParParamet;
          aP2_ParIndice=objpparlf.A311ParIndice;

@@ -67,7 +67,7 @@ namespace GeneXus.Programs {
          objpparln40.AV8ParValNum4 = aP3_ParValNum4;
          objpparln40.context.SetSubmitInitialConfig(context);
          objpparln40.initialize();
-         System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), (object)(objpparln40));
+         System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),objpparln40);
          aP0_ParTabla=objpparln40.A309ParTabla;
          aP1_ParParamet=objpparln40.A310ParParamet;
          aP2_ParIndice=objpparln40.A311ParIndice;
