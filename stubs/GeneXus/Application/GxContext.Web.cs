@@ -163,7 +163,7 @@ namespace GeneXus.Application
          return buildN.ToString();
       }
 
-      // Theme images are site files: Resources/<theme>/<id>.svg or .png; "" when the site has none.
+      // Theme images are site files: Resources/<theme>/<id>.svg, .png or .gif; "" when the site has none.
       public string GetImagePath(string id, string kbId, string theme)
       {
          foreach (string ext in new[] { ".svg", ".png", ".gif" })

@@ -34,15 +34,5 @@ namespace GeneXus.Application
       {
          return int.Parse(items[i - 1][1]);
       }
-
-      public string getItemAtt(int i)
-      {
-         return items[i - 1][2];
-      }
-
-      public void removeAllItems()
-      {
-         items.Clear();
-      }
    }
 }

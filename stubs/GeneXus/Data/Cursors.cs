@@ -15,12 +15,10 @@ namespace GeneXus.Data.NTier.ADO
 
       public CursorDef(string name, string stmt, GxErrorMask nmask, Object[] parmdef)
       {
-         Name = name;
          Stmt = stmt;
          ParDefs = parmdef ?? new Object[0];
       }
 
-      public string Name { get; }
       public string Stmt { get; }
       public Object[] ParDefs { get; }
    }

@@ -1,6 +1,5 @@
 // Stand-in for the GeneXus runtime: the data-store provider that runs a helper's cursors on SQLite.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -77,13 +76,11 @@ namespace GeneXus.Data.NTier
       {
          Name = name;
          Type = type;
-         Size = size;
          Scale = scale;
       }
 
       public string Name { get; }
       public GXType Type { get; }
-      public int Size { get; }
       public int Scale { get; }
       public bool Nullable { get; set; }
    }

@@ -1,6 +1,5 @@
 // Stand-in for the GeneXus runtime: encryption of values and URL parameters (AES over the key text's SHA-256).
 using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 

@@ -1,6 +1,5 @@
 // Stand-in for the GeneXus runtime: a web page (data area) over System.Web, rendered on the server, events by full post-back.
 using System;
-using System.Collections.Generic;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;

@@ -59,19 +59,12 @@ namespace GeneXus.WebControls
          Name = "";
          WebTags = "";
          Enabled = 1;
-         Visible = 1;
       }
 
       public string CurrentValue { get; set; }
       public int Enabled { get; set; }
-      public int Visible { get; set; }
       public string Name { get; set; }
       public string WebTags { get; set; }
-
-      public void addItem(string value, string description, short index)
-      {
-         base.addItem(value, description, index);
-      }
 
       public void removeAllItems()
       {

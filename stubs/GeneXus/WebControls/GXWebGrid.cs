@@ -8,13 +8,11 @@ namespace GeneXus.WebControls
 {
    public class GXWebGrid
    {
-      readonly IGxContext context;
       readonly Dictionary<string, object> properties = new Dictionary<string, object>();
       readonly List<GXWebRow> rows = new List<GXWebRow>();
 
       public GXWebGrid(IGxContext context)
       {
-         this.context = context;
       }
 
       public int PageSize { get; set; }
