@@ -20,7 +20,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Predond_RoundsToMultiplesOfTheBase()
+      public void PredondRoundsToMultiplesOfTheBase()
       {
          Assert.Equal(12.00m, Predond(12.2m, 0.5m, 5));   // 24.4 halves: to nearest
          Assert.Equal(12.50m, Predond(12.3m, 0.5m, 5));   // 24.6 halves
@@ -32,7 +32,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Pmestrabajados_SplitsAPeriodIntoMonthsAndDays()
+      public void PmestrabajadosSplitsAPeriodIntoMonthsAndDays()
       {
          short meses, dias;
          new pmestrabajados(context).execute(new DateTime(2024, 1, 15), new DateTime(2024, 3, 31), out meses, out dias);
@@ -54,7 +54,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Pdiastanual_ProratesTheYearlyDaysUpToHundredths()
+      public void PdiastanualProratesTheYearlyDaysUpToHundredths()
       {
          decimal result;
          new pdiastanual(context).execute(new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), 20, out result);
@@ -72,7 +72,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Pcantdecimal_CountsTheFractionInUnitsOfTheFraction()
+      public void PcantdecimalCountsTheFractionInUnitsOfTheFraction()
       {
          decimal cant = 2.3m, fracc = 0.6m, result = 0;
          new pcantdecimal(context).execute(ref cant, ref fracc, ref result);
@@ -83,7 +83,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Idunico_Gives32HexDigitsEachTime()
+      public void IdunicoGives32HexDigitsEachTime()
       {
          string a, b;
          new idunico(context).execute(out a);
@@ -93,7 +93,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Gettemp_IsPublicTempStorageInTheApplicationFolder()
+      public void GettempIsPublicTempStorageInTheApplicationFolder()
       {
          string path, tmp;
          new getpathapplication(context).execute(out path);
@@ -103,7 +103,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Leegenteini_ReadsKeysOfGenteIniInTheApplicationFolder()
+      public void LeegenteiniReadsKeysOfGenteIniInTheApplicationFolder()
       {
          string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gente.ini");
          string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
@@ -134,7 +134,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void Pencryp64AndPdecryp64_UseTheirOwnKeys()
+      public void Pencryp64AndPdecryp64UseTheirOwnKeys()
       {
          string enc, dec;
          new pencryp64(context).execute("sa-usuario", out enc);
@@ -147,7 +147,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void GetSdtglobal_ReadsSessionGlobal()
+      public void GetSdtglobalReadsSessionGlobal()
       {
          context.GetSession().Set("global", "<sdtGlobal xmlns=\"GenteAGv2\"><FunId>4711</FunId><Base>gente</Base></sdtGlobal>");
          try
@@ -164,7 +164,7 @@ namespace PlanCapacitacion.Tests
       }
 
       [Fact]
-      public void SetAndGetSdtDatosConexion_RoundTripThroughSessionDatosConexion()
+      public void SetAndGetSdtDatosConexionRoundTripThroughSessionDatosConexion()
       {
          try
          {

@@ -41,7 +41,7 @@ namespace PlanCapacitacion.Tests
 		// A multipart post of one file (field name, file name, content) and plain fields.
 		public static PageRequest Upload(string page, string query, string field, string fileName, byte[] content, params string[] pairs)
 		{
-			string boundary = "----pages7" + Guid.NewGuid().ToString("N");
+			string boundary = "----PageRequest" + Guid.NewGuid().ToString("N");
 			var ms = new MemoryStream();
 			void Write(string s) { byte[] b = Encoding.UTF8.GetBytes(s); ms.Write(b, 0, b.Length); }
 			for (int i = 0; i < pairs.Length; i += 2)

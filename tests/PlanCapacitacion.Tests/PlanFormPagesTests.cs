@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web;
-using GeneXus.Http;
 using Xunit;
 
 namespace PlanCapacitacion.Tests
@@ -122,7 +119,7 @@ namespace PlanCapacitacion.Tests
 				for (int r = 0; r < rows.Length; r++)
 					for (int c = 0; c < rows[r].Length; c++)
 					{
-						sheet.Cells[r + 2, c + 1].Value = rows[r][c] is string d && d.Length == 10 && d[4] == '-' ? (object)DateTime.Parse(d) : rows[r][c];
+						sheet.Cells[r + 2, c + 1].Value = rows[r][c] is string d && d.Length == 10 && d[4] == '-' ? DateTime.Parse(d) : rows[r][c];
 						if (sheet.Cells[r + 2, c + 1].Value is DateTime)
 							sheet.Cells[r + 2, c + 1].Style.Numberformat.Format = "dd/MM/yy";
 					}

@@ -9,7 +9,7 @@ using Xunit;
 namespace PlanCapacitacion.Tests
 {
 	// The pages the panel opens (confirm, delete, the two pickers, the redirection) and the printed plan, each driven
-	// through its own class by a GET (parameters as "?p1,p2,...") or a POST of its form.
+	// through the handler factory by a GET (parameters as "?p1,p2,...") or a POST of its form.
 	public class PopupPagesTests
 	{
 		const string Employees =
