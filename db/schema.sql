@@ -1,8 +1,8 @@
--- PlanCapacitacion database for SQLite (stands in for the SQL Server database; see ../shared/schema.md).
+-- PlanCapacitacion database for SQLite (stands in for the SQL Server database).
 -- Types: INTEGER for smallint/int/bigint/bit, REAL for decimal, TEXT for char/varchar and for dates
 -- (ISO text 'yyyy-MM-dd HH:mm:ss'; the GeneXus empty date is '1753-01-01 00:00:00').
 
-CREATE TABLE TipoLice (          -- license types
+CREATE TABLE TipoLice (          -- leave types
    TLicId     TEXT NOT NULL PRIMARY KEY,
    TLicDes    TEXT,
    TLicPermSu TEXT,              -- 'M' = the supervisor may manage it
